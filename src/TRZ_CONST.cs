@@ -1,0 +1,18 @@
+namespace Talnovan.LRP.Trz
+{
+	/// <summary>
+	/// TRZ入力パラメータのフィールド値定義ファイル
+	/// </summary>
+	internal static class TRZ_CONST
+	{
+        public static string TRZ_VERSION
+        {
+            get { return "3.00"; }
+        }
+        
+		/// <summary>
+		/// Image size limit; the unit is not stated here.
+		/// </summary>
+		public static long MAX_IMAGE_SIZE { get { return 400000L; } }
+    }
+}
