@@ -1,7 +1,6 @@
 using System;
 using Talnovan.LRP.BC;
 using Talnovan.LRP.BC.Rcv;
-using Talnovan.LRP.TRZSVR;
 using Talnovan.LRP.DB;
 using Talnovan.LRP.STB;
 using Talnovan.LRP.Core;

@@ -224,7 +224,7 @@ namespace Talnovan.LRP.Trz
                 {
                     // Real-time listeners are notified only for modes that actually wrote to the
                     // database.
-                    FireRealtimeUpdate(prm.TblDetails);
+                    FireRealtimeUpdate(prm.TblDetails, null);
                 }
                 Dictionary<CLTrzRecordKey, object> deleted = new Dictionary<CLTrzRecordKey, object>();
                 Dictionary<CLTrzRecordKey, object> updated = new Dictionary<CLTrzRecordKey, object>();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 using Talnovan.LRP.DB;
 namespace Talnovan.LRP.Trz
@@ -40,6 +41,14 @@ namespace Talnovan.LRP.Trz
                     m_iHash ^= value.GetHashCode();
                 }
             }
+        }
+
+        /// <summary>
+        /// レコードのテーブル名とPKフィールドの値から生成する
+        /// </summary>
+        internal CLTrzRecordKey(CLDataBuffBase cld)
+            : this(cld.GetTableName(), (from it in cld.GetTablePKFieldNames() select cld.GetFieldValue(it)).ToArray())
+        {
         }
 
         /// <summary>

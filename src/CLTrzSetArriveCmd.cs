@@ -460,7 +460,7 @@ namespace Talnovan.LRP.Trz
                                                     , cldatas.Concat(datitems.Where(it => !updateitemcheck.Contains(new CLTrzRecordKey(it)))).ToArray());
 
                 //更新対象はupdateモードのみなので、このリターン方式でいい
-                CLDataGLWSSeq[] updatewsseqs = wsseqs.Where(it => it.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.enUpdate).ToArray();
+                CLDataGLWSSeq[] updatewsseqs = wsseqs.Where(it => it.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.UPDATED).ToArray();
                 //2013/05/15 単項目対策
                 foreach (CLDataGLWSSeq updatewsseq in updatewsseqs)
                 {

@@ -5,7 +5,7 @@ namespace Talnovan.LRP.Trz
 	using Talnovan.LRP.Core;
 
 	/// <summary>Trzサービスアップ(汎用テーブル格納共通クラス)</summary>
-	internal class CLTrzUpAnyTblUtil
+	internal partial class CLTrzUpAnyTblUtil
 	{
 		#region "GLMstItemChkPairItem"
 

@@ -5,7 +5,7 @@ using Talnovan.LRP.STB;
 namespace Talnovan.LRP.Trz
 {
     // {CLT0101UpdateAnyTblJnlUtil.WriteAnyTblJnlXmlXXX} Writeメソッド群(データ更新調整で使用する任意のテーブルのジャーナル)
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         #region XMLへの書き込み {WriteAnyTblJnlXmlXXX} Writeメソッド群
 

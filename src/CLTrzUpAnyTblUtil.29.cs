@@ -9,7 +9,7 @@ namespace Talnovan.LRP.Trz
     /// <summary>
     /// 汎用テーブル更新トランザクションの共通ユーティリティ
     /// </summary>
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
         /// 汎用テーブル更新で使用する汎用テーブル情報のジャーナルXMLを作成

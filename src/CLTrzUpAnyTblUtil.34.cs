@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Msg = Talnovan.LRP.Msg.CLStbMessage;
 using Log = Talnovan.LRP.Log.CLStbLogIF;
 using DO   = Talnovan.LRP.DB;
 using Talnovan.LRP.STB;
 using Talnovan.LRP.Core;
-using Std  = Talnovan.LRP.STD.CLStbStd;
-using Talnovan.LRP.SC;
 using Talnovan.LRP.BC;
 
 namespace Talnovan.LRP.Trz

@@ -19,7 +19,7 @@ namespace Talnovan.LRP.Trz
     /// 任意テーブル更新処理ユーティリティクラス<br />
     /// </remarks>
     ///==========================================================================================
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
 
         /// <summary>

@@ -139,10 +139,10 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataActiveServer tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            // Only a buffer in the Modified state takes the partial path; any other state falls
+            // Only a buffer in the UPDATED state takes the partial path; any other state falls
             // through to the full update below, which writes every column whether it changed or
             // not.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // ToLookup is used only for its Contains test. A field name reported twice still
                 // adds its SET clause once, and Count is the number of distinct names, so an empty
@@ -192,7 +192,7 @@ namespace Talnovan.LRP.Trz
                 }
             }
 
-            // Full update, used when the buffer is not Modified or reports no changed field. It
+            // Full update, used when the buffer is not UPDATED or reports no changed field. It
             // writes ActiveFlg together with the same time and device stamp as the partial path.
             paramLst.Add(dbdata.CreateParameter("@ID", tbl.ID));
             paramLst.Add(dbdata.CreateParameterW("@ActiveFlg", tbl.ActiveFlg));
@@ -212,7 +212,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataAuInfo tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)
@@ -322,7 +322,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataGLCntArr tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)
@@ -371,7 +371,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataGLCntCont tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)
@@ -417,7 +417,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataGLCntLblDevice tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)
@@ -459,7 +459,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataGLCntLblDeviceID tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)
@@ -501,7 +501,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataGLCntNO tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)
@@ -547,7 +547,7 @@ namespace Talnovan.LRP.Trz
             CLDataDBData dbdata, CLDataGLDatCom tbl)
         {
             List<System.Data.IDbDataParameter> paramLst = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFieldNames.Count > 0)

@@ -21,7 +21,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> pprms = new List<IDbDataParameter>();
 
 			// 通常状態で差分がある場合は変更列のみ更新し、それ以外は全列を更新する
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Normal)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// Builds a lookup keyed by field name so each column test below is a simple
 				// membership check. Duplicate names in the diff collapse into one key, so a column
@@ -29,7 +29,7 @@ namespace Talnovan.LRP.Trz
 				// name as the record reports it; a mismatch silently drops that column from the
 				// update.
 				var diff = tbl.GetDiffFieldNames().ToLookup(it => it);
-				// An empty diff on a Normal record falls through to the full-column update instead
+				// An empty diff on an UPDATED record falls through to the full-column update instead
 				// of issuing an update with no data columns.
 				if (diff.Count > 0)
 				{
@@ -113,8 +113,8 @@ namespace Talnovan.LRP.Trz
 			pprms.Add(dbdata.CreateParameter("@UpStaff", CLTrzCmdIO.GetCurrentStaffID()));
 
 			// Writes every data column from the in-memory record, so any column another process
-			// changed since load is overwritten. Used when the record is not in the Normal state,
-			// or when it is Normal but has no changed fields. The audit columns are stamped
+			// changed since load is overwritten. Used when the record is not in the UPDATED state,
+			// or when it is UPDATED but has no changed fields. The audit columns are stamped
 			// exactly as in the partial path.
 			return dbdata.Execute("UPDATE GLDatHisOrder SET MsgSize = @MsgSize, Msg = @Msg, UpSeq = CASE WHEN UpSeq >= 32767 THEN 0 ELSE UpSeq+1 END, UpDTTM = CURRENT_TIMESTAMP, UpPC = @UpPC, UpStaff = @UpStaff WHERE RID = @RID AND KeyData = @KeyData AND Seq = @Seq", pprms);
 		}
@@ -127,7 +127,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> pprms = new List<IDbDataParameter>();
 
 			// 通常状態で差分がある場合は変更列のみ更新し、それ以外は全列を更新する
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Normal)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// Same rule as the order-history update: a lookup of changed field names, where
 				// each name is matched exactly against the column checks below.

@@ -15,15 +15,15 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLDatKey(CLDataDBData dbdata, CLDataGLDatKey tbl)
         {
             // Writes one edited GLDatKey row, keyed by OtherSYS and HisCD. When the record is in
-            // the Update state and reports changed fields, only those columns go into SET. In
+            // the UPDATED state and reports changed fields, only those columns go into SET. In
             // every other case (any other state, or no changed fields) control falls through to
             // the full update at the end, which rewrites every data column. Both paths stamp
             // UpSeq, UpDTTM, UpPC and UpStaff the same way.
             List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-            // Only records in the Update state can use the partial path. Any other state goes
+            // Only records in the UPDATED state can use the partial path. Any other state goes
             // straight to the full statement below.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used only for its Contains checks on field names. A name that
                 // appears twice collapses into one key, so a column can never be written twice.
@@ -150,14 +150,14 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLDatOrder(CLDataDBData dbdata, CLDataGLDatOrder tbl)
         {
             // Writes one edited GLDatOrder row, keyed by RID alone. Like the GLDatKey method, it
-            // writes only changed columns when the record is in the Update state and reports
+            // writes only changed columns when the record is in the UPDATED state and reports
             // differences. Otherwise it falls through to a statement that rewrites every data
             // column. The same UpSeq, UpDTTM, UpPC and UpStaff stamps are applied on both paths.
             List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-            // Only records in the Update state can use the partial path. Any other state uses the
+            // Only records in the UPDATED state can use the partial path. Any other state uses the
             // full statement below.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // Changed field names are deduplicated by the lookup, so each column appears at
                 // most once in SET.

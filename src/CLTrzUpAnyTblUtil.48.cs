@@ -16,7 +16,7 @@ namespace Talnovan.LRP.Trz {
         /// </summary>
         private static CLError UpdateRecordGLDatPic(CLDataDBData dbdata, CLDataGLDatPic tbl) {
             var plist = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.modified) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // The lookup is used only for Contains tests. A field name listed more than once
                 // still adds its SET clause and parameter only once, because each column is tested
                 // once below.
@@ -201,7 +201,7 @@ namespace Talnovan.LRP.Trz {
         /// </summary>
         private static CLError UpdateRecordGLDatQc(CLDataDBData dbdata, CLDataGLDatQc tbl) {
             var plist = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.modified) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // Used only for Contains, so a repeated field name cannot produce a duplicate SET
                 // clause.
                 var diffs = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -424,7 +424,7 @@ namespace Talnovan.LRP.Trz {
         /// </summary>
         private static CLError UpdateRecordGLDatQcCom(CLDataDBData dbdata, CLDataGLDatQcCom tbl) {
             var plist = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.modified) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // The lookup serves only for membership tests on changed field names.
                 var diffs = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffs.Count > 0) {
@@ -530,7 +530,7 @@ namespace Talnovan.LRP.Trz {
         /// </summary>
         private static CLError UpdateRecordGLDatRNO(CLDataDBData dbdata, CLDataGLDatRNO tbl) {
             var plist = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.modified) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // The lookup is used only to test whether a field name was reported as changed.
                 var diffs = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffs.Count > 0) {

@@ -11,7 +11,7 @@ namespace Talnovan.LRP.Trz{
 	internal partial class CLTrzUpAnyTblUtil{
 		/// <summary>
 		/// Writes one GLDatTAT row, keyed by RID, TATTyp, TATKey, TATUnit and Seq. If the record is
-		/// in UPDATE state and reports changed fields, only those columns are set. In any other
+		/// in UPDATED state and reports changed fields, only those columns are set. In any other
 		/// state, or when the change list is empty, every non-key column is rewritten. Both paths
 		/// set UpSeq, UpDTTM, UpPC and UpStaff the same way.
 		/// </summary>
@@ -22,12 +22,12 @@ namespace Talnovan.LRP.Trz{
 			)
 		{
 			List<IDbDataParameter> lstpara = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE){
+			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED){
 				// The lookup only answers membership tests. A name reported twice collapses to one
 				// key, so no column is assigned twice. Names that match none of the columns below
 				// are ignored.
 				ILookup<string,string> lkdif = tbl.GetDiffFieldNames().ToLookup(it=>it);
-				// A record in UPDATE state with no changed field names is not skipped. It drops to
+				// A record in UPDATED state with no changed field names is not skipped. It drops to
 				// the full update below, which rewrites every column and still bumps UpSeq.
 				if(lkdif.Count >0){
 					StringBuilder sbSql = new StringBuilder();
@@ -169,7 +169,7 @@ namespace Talnovan.LRP.Trz{
 			)
 		{
 			List<IDbDataParameter> lstpara = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE){
+			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED){
 				ILookup<string,string> lkdif = tbl.GetDiffFieldNames().ToLookup(it=>it);
 				if(lkdif.Count >0){
 					StringBuilder sbSql = new StringBuilder();
@@ -282,7 +282,7 @@ namespace Talnovan.LRP.Trz{
 			)
 		{
 			List<IDbDataParameter> lstpara = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE){
+			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED){
 				ILookup<string,string> lkdif = tbl.GetDiffFieldNames().ToLookup(it=>it);
 				if(lkdif.Count >0){
 					StringBuilder sbSql = new StringBuilder();
@@ -393,7 +393,7 @@ namespace Talnovan.LRP.Trz{
 			)
 		{
 			List<IDbDataParameter> lstpara = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE){
+			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED){
 				ILookup<string,string> lkdif = tbl.GetDiffFieldNames().ToLookup(it=>it);
 				if(lkdif.Count >0){
 					StringBuilder sbSql = new StringBuilder();
@@ -509,7 +509,7 @@ namespace Talnovan.LRP.Trz{
 			)
 		{
 			List<IDbDataParameter> lstpara = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE){
+			if(tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED){
 				ILookup<string,string> lkdif = tbl.GetDiffFieldNames().ToLookup(it=>it);
 				if(lkdif.Count >0){
 					StringBuilder sbSql = new StringBuilder();

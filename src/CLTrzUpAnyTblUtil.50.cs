@@ -8,16 +8,16 @@ using Talnovan.LRP.DB;
 using Talnovan.LRP.Log;
 
 namespace Talnovan.LRP.Trz {
-    internal class CLTrzUpAnyTblUtil {
+    internal partial class CLTrzUpAnyTblUtil {
         //---< Update in Table >---
         private static CLError UpdateRecordGLMstAddItem(CLDataDBData dbdata, CLDataGLMstAddItem tbl) {
             List<IDbDataParameter> parm_list = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // Changed column names go into a lookup so each Contains check below is a keyed
                 // test. A name listed twice still yields a single SET entry, and names matching no
                 // column listed here are ignored.
                 var field_names = tbl.GetDiffFieldNames().ToLookup(it => it);
-                // An UPDATE state with no changed columns drops to the full-column statement below
+                // An UPDATED state with no changed columns drops to the full-column statement below
                 // rather than returning with nothing written. So every call writes the row and
                 // advances UpSeq.
                 if (field_names.Count > 0) {
@@ -135,7 +135,7 @@ namespace Talnovan.LRP.Trz {
         /// </summary>
         private static CLError UpdateRecordGLMstAna(CLDataDBData dbdata, CLDataGLMstAna tbl) {
             List<IDbDataParameter> parm_list = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 var field_names = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (field_names.Count > 0) {
                     StringBuilder sql = new StringBuilder();

@@ -13,7 +13,7 @@ namespace Talnovan.LRP.Trz
     /// edit state and has changed fields, only those fields are written. Otherwise every column is
     /// written. Both paths also stamp the same four audit columns.
     /// </summary>
-    class CLTrzUpAnyTblUtil
+    partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
         /// UpdateRecordAnyTbl を用いてデータ変更（IF文使用）
@@ -24,7 +24,7 @@ namespace Talnovan.LRP.Trz
 
             // Only an edit-state record is trusted to report its own changed fields. Any other
             // state falls through to the full write below.
-            if ((tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATABUFF_STATE_EDIT))
+            if ((tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED))
             {
                 // 変更の差異ビット情報
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -588,7 +588,7 @@ namespace Talnovan.LRP.Trz
 
             // As above, a non-edit record, or an edit record with no changed names, falls through
             // to the full write below.
-            if ((tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATABUFF_STATE_EDIT))
+            if ((tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED))
             {
                 // 変更の差異ビット情報
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);

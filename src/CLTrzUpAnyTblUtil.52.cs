@@ -24,9 +24,9 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstAnaOdrConv(CLDataDBData dbdata, CLDataGLMstAnaOdrConv tbl)
             {
             List<IDbDataParameter> lstParam = new List<IDbDataParameter>();
-            // Only a record in the VAL_CHANGE state takes the partial path; any other state, or a
+            // Only a record in the UPDATED state takes the partial path; any other state, or a
             // changed state with no differing field names, falls through to the full update below.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.VAL_CHANGE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
                 {
                 //------------------------------
                 // 変更フィールドあり：部分更新
@@ -297,7 +297,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstCnt(CLDataDBData dbdata, CLDataGLMstCnt tbl)
             {
             List<IDbDataParameter> lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.VAL_CHANGE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
                 {
                 //------------------------------
                 // 変更フィールドあり：部分更新
@@ -413,7 +413,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstCom(CLDataDBData dbdata, CLDataGLMstCom tbl)
             {
             List<IDbDataParameter> lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.VAL_CHANGE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
                 {
                 //------------------------------
                 // 変更フィールドあり：部分更新

@@ -13,15 +13,15 @@ namespace Talnovan.LRP.Trz {
 	internal partial class CLTrzUpAnyTblUtil {
 		///<summary>RecordUpdate_GLMstComTyp</summary>
 		private static CLError UpdateRecordGLMstComTyp(CLDataDBData dbdata, CLDataGLMstComTyp tbl) {
-			// Writes one GLMstComTyp row, found by ItemCD. For a Modified record with known diffs,
+			// Writes one GLMstComTyp row, found by ItemCD. For an UPDATED record with known diffs,
 			// only the changed columns are written. Otherwise all columns are written. The audit
 			// columns UpSeq, UpDTTM, UpPC and UpStaff are written either way. Returns the result
 			// of Execute unchanged.
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
-			// The partial-column path applies only to a Modified record with at least one diff
+			// The partial-column path applies only to an UPDATED record with at least one diff
 			// name. Any other state, or an empty diff list, falls through to the full update
 			// below. That write still advances UpSeq and restamps the audit columns.
-			if(tbl.GetCurrentDataState() == CLDataGLMstComTyp.enDataBuffState.Modified) {
+			if(tbl.GetCurrentDataState() == CLDataGLMstComTyp.enDataBuffState.UPDATED) {
 				// ToLookup gives a fast Contains check, and a name repeated in the diff list still
 				// writes its column only once. A name that matches none of the columns below is
 				// ignored.
@@ -197,10 +197,10 @@ namespace Talnovan.LRP.Trz {
 		///<summary>RecordUpdate_GLMstCont</summary>
 		private static CLError UpdateRecordGLMstCont(CLDataDBData dbdata , CLDataGLMstCont tbl) {
 			// Writes one GLMstCont row, found by the compound key ContCD and StartDT. The rules
-			// match UpdateRecordGLMstComTyp: only the diff columns when Modified with diffs, all
+			// match UpdateRecordGLMstComTyp: only the diff columns when UPDATED with diffs, all
 			// columns otherwise, plus the audit columns every time.
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataGLMstCont.enDataBuffState.Modified) {
+			if(tbl.GetCurrentDataState() == CLDataGLMstCont.enDataBuffState.UPDATED) {
 				ILookup<string , string> lsDiff = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if(lsDiff.Count > 0) {
 					StringBuilder builder = new StringBuilder();
@@ -474,7 +474,7 @@ namespace Talnovan.LRP.Trz {
 			// Writes one GLMstContGr row, found by ContGrCD, under the same partial or full rules
 			// and the same audit stamping as the other two tables.
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
-			if(tbl.GetCurrentDataState() == CLDataGLMstContGr.enDataBuffState.Modified) {
+			if(tbl.GetCurrentDataState() == CLDataGLMstContGr.enDataBuffState.UPDATED) {
 				ILookup<string , string> lsDiff = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if(lsDiff.Count > 0) {
 					StringBuilder builder = new StringBuilder();
@@ -528,7 +528,7 @@ namespace Talnovan.LRP.Trz {
 					return dbdata.Execute(builder.ToString() , prms);
 				}
 			}
-			// Full update for GLMstContGr, used when the record is not Modified or has no diff
+			// Full update for GLMstContGr, used when the record is not UPDATED or has no diff
 			// names.
 			prms.Add(dbdata.CreateParameterW("@ContGrCD" , tbl.ContGrCD));
 			prms.Add(dbdata.CreateParameterW("@Can" , tbl.Can));

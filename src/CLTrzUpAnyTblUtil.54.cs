@@ -11,10 +11,10 @@ using Talnovan.LRP.Log;
 
 namespace Talnovan.LRP.Trz
 {
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
-        /// Writes one container item row keyed by ContCD, StartDT and Seq. In Edit state with
+        /// Writes one container item row keyed by ContCD, StartDT and Seq. In UPDATED state with
         /// recorded differences, only the changed columns plus the audit columns are written.
         /// Otherwise every non-key column is rewritten. The result of Execute is returned
         /// unchanged.
@@ -22,12 +22,12 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstContItem(CLDataDBData dbdata, CLDataGLMstContItem tbl)
         {
             List<IDbDataParameter> prmlst = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataGLMstContItem.enDataBuffState.Edit)
+            if (tbl.GetCurrentDataState() == CLDataGLMstContItem.enDataBuffState.UPDATED)
             {
                 // Differing names are matched case-sensitively by the default lookup comparer, so
                 // a name reported in a different case is not written.
                 var q = tbl.GetDiffFieldNames().ToLookup(it => it, it => it);
-                // Only reached in Edit state with at least one differing field name. The lookup
+                // Only reached in UPDATED state with at least one differing field name. The lookup
                 // collapses duplicate names, so a field reported twice is still set once. The
                 // condition uses the lookup's group count, which is never zero when a differing
                 // field exists. Because the audit columns are always appended, the SET list is
@@ -117,7 +117,7 @@ namespace Talnovan.LRP.Trz
                 }
             }
 
-            // When not in Edit state, the parameters are built for every column. Each name must
+            // When not in UPDATED state, the parameters are built for every column. Each name must
             // appear in the fixed statement below, because unused or missing parameters depend on
             // provider behaviour.
             prmlst.Add(dbdata.CreateParameterW("@ContCD", tbl.ContCD));
@@ -130,21 +130,21 @@ namespace Talnovan.LRP.Trz
             prmlst.Add(dbdata.CreateParameter("@PickVol", tbl.PickVol));
             prmlst.Add(dbdata.CreateParameter("@UpPC", CLAPF.Instance.SysDefDeviceDeviceIDInt));
             prmlst.Add(dbdata.CreateParameter("@UpStaff", CLTrzCmdIO.GetCurrentStaffID()));
-            // This full-column update runs when the buffer is not in Edit state, or when it is in
-            // Edit state but no field differs. In the second case every column is rewritten with
+            // This full-column update runs when the buffer is not in UPDATED state, or when it is in
+            // UPDATED state but no field differs. In the second case every column is rewritten with
             // its current value, so the counter, timestamp, workstation and staff still change
             // even though nothing was edited.
             return dbdata.Execute("UPDATE GLMstContItem SET EndDT = @EndDT, Can = @Can, CntL = @CntL, CntH = @CntH, PickVol = @PickVol, UpSeq = CASE WHEN UpSeq >= 32767 THEN 0 ELSE UpSeq+1 END, UpDTTM = CURRENT_TIMESTAMP, UpPC = @UpPC, UpStaff = @UpStaff WHERE ContCD = @ContCD AND StartDT = @StartDT AND Seq = @Seq", prmlst);
         }
         /// <summary>
         /// Writes one display row keyed by DispArea and DispTyp. It follows the same rule: changed
-        /// columns only in Edit state with differences, otherwise all non-key columns, with the
+        /// columns only in UPDATED state with differences, otherwise all non-key columns, with the
         /// wrapping counter and audit stamp always set.
         /// </summary>
         private static CLError UpdateRecordGLMstDisp(CLDataDBData dbdata, CLDataGLMstDisp tbl)
         {
             List<IDbDataParameter> prmlst = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataGLMstDisp.enDataBuffState.Edit)
+            if (tbl.GetCurrentDataState() == CLDataGLMstDisp.enDataBuffState.UPDATED)
             {
                 var q = tbl.GetDiffFieldNames().ToLookup(it => it, it => it);
                 if (q.Count > 0)
@@ -221,7 +221,7 @@ namespace Talnovan.LRP.Trz
                 }
             }
 
-            // Fallback path for buffers not in Edit state or with no recorded differences. The
+            // Fallback path for buffers not in UPDATED state or with no recorded differences. The
             // parameters cover every column in the statement below.
             prmlst.Add(dbdata.CreateParameterW("@DispArea", tbl.DispArea));
             prmlst.Add(dbdata.CreateParameterW("@DispTyp", tbl.DispTyp));
@@ -242,7 +242,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstFacilitiesSet(CLDataDBData dbdata, CLDataGLMstFacilitiesSet tbl)
         {
             List<IDbDataParameter> prmlst = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataGLMstFacilitiesSet.enDataBuffState.Edit)
+            if (tbl.GetCurrentDataState() == CLDataGLMstFacilitiesSet.enDataBuffState.UPDATED)
             {
                 var q = tbl.GetDiffFieldNames().ToLookup(it => it, it => it);
                 if (q.Count > 0)
@@ -312,7 +312,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstField(CLDataDBData dbdata, CLDataGLMstField tbl)
         {
             List<IDbDataParameter> prmlst = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataGLMstField.enDataBuffState.Edit)
+            if (tbl.GetCurrentDataState() == CLDataGLMstField.enDataBuffState.UPDATED)
             {
                 var q = tbl.GetDiffFieldNames().ToLookup(it => it, it => it);
                 if (q.Count > 0)
@@ -386,7 +386,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstFmy(CLDataDBData dbdata, CLDataGLMstFmy tbl)
         {
             List<IDbDataParameter> prmlst = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataGLMstFmy.enDataBuffState.Edit)
+            if (tbl.GetCurrentDataState() == CLDataGLMstFmy.enDataBuffState.UPDATED)
             {
                 var q = tbl.GetDiffFieldNames().ToLookup(it => it, it => it);
                 if (q.Count > 0)
@@ -461,7 +461,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstGr(CLDataDBData dbdata, CLDataGLMstGr tbl)
         {
             List<IDbDataParameter> prmlst = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataGLMstGr.enDataBuffState.Edit)
+            if (tbl.GetCurrentDataState() == CLDataGLMstGr.enDataBuffState.UPDATED)
             {
                 var q = tbl.GetDiffFieldNames().ToLookup(it => it, it => it);
                 if (q.Count > 0)

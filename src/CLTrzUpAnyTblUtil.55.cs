@@ -18,7 +18,7 @@ namespace Talnovan.LRP.Trz
         /// </summary>
         private static CLError UpdateRecordGLMstGrItem(CLDataDBData dbdata, CLDataGLMstGrItem tbl)
         {
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Mod)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used only for Contains tests, so a field name listed twice still
                 // adds its SET item once.

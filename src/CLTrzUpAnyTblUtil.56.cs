@@ -23,14 +23,14 @@ namespace Talnovan.LRP.Trz
         /// <returns>実行結果</returns>
         private static Core.CLError UpdateRecordGLMstItem(DB.CLDataDBData dbdata, DB.CLDataGLMstItem tbl)
         {
-            // Two paths share this list. A record in the Changed state with at least one changed
+            // Two paths share this list. A record in the UPDATED state with at least one changed
             // field gets an UPDATE that sets only those fields. Every other case, including an
             // empty change list, falls through to the full UPDATE below.
             var qparams = new List<IDbDataParameter>();
 
-            // Only the Changed state takes the partial path. Any other state rewrites every column
+            // Only the UPDATED state takes the partial path. Any other state rewrites every column
             // from the current values in tbl.
-            if (tbl.GetCurrentDataState() == DB.CLDataBuffBase.enDataBuffState.Changed)
+            if (tbl.GetCurrentDataState() == DB.CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used only for Contains checks, so a name repeated in the change
                 // list still produces a single SET clause. Names that match none of the blocks

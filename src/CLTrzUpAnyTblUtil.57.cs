@@ -22,15 +22,15 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-			// Only a row whose buffer state is EXIST may take the partial update. Any other state
+			// Only a row whose buffer state is UPDATED may take the partial update. Any other state
 			// falls through to the full update below, which overwrites every non-key column with
 			// the values held in tbl.
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EXIST)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// The lookup is used only for Contains checks. A field name reported twice still
 				// yields one SET clause and one parameter, so no parameter name is duplicated.
 				var difflst = tbl.GetDiffFieldNames().ToLookup(it => it);
-				// An EXIST row with no changed field names also falls through to the full update,
+				// An UPDATED row with no changed field names also falls through to the full update,
 				// so a save is never skipped. The row is rewritten in full, and UpSeq, UpDTTM,
 				// UpPC and UpStaff still change.
 				if (0 < difflst.Count())
@@ -109,7 +109,7 @@ namespace Talnovan.LRP.Trz
 				}
 			}
 
-			// Full update: every column is written from tbl. This covers rows not in EXIST state
+			// Full update: every column is written from tbl. This covers rows not in UPDATED state
 			// and rows with no recorded changes.
 			prms.Add(dbdata.CreateParameterW("@ItemCD", tbl.ItemCD));
 			prms.Add(dbdata.CreateParameterW("@MstKindCD", tbl.MstKindCD));
@@ -204,7 +204,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EXIST)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// Same rule as the delta table: the lookup only answers Contains, and duplicate
 				// names collapse into one clause.
@@ -266,7 +266,7 @@ namespace Talnovan.LRP.Trz
 				}
 			}
 
-			// Full update of every pair column. This runs for non-EXIST rows and for rows with no
+			// Full update of every pair column. This runs for non-UPDATED rows and for rows with no
 			// recorded changes.
 			prms.Add(dbdata.CreateParameterW("@ItemPairCD", tbl.ItemPairCD));
 			prms.Add(dbdata.CreateParameterW("@Can", tbl.Can));

@@ -14,20 +14,20 @@ namespace Talnovan.LRP.Trz {
     internal partial class CLTrzUpAnyTblUtil {
         /// <summary>
         /// Writes an edited GLMstItemChkPairItem row back to the database, keyed by ItemPairCD and
-        /// ItemDis. When the buffer is in the Overwrite state and some fields differ, only those
+        /// ItemDis. When the buffer is in the UPDATED state and some fields differ, only those
         /// fields are written; in every other case all columns are written. Either way the UpSeq,
         /// UpDTTM, UpPC and UpStaff audit columns are always set.
         /// </summary>
         private static CLError UpdateRecordGLMstItemChkPairItem(CLDataDBData dbdata, CLDataGLMstItemChkPairItem tbl) {
             var commandparam = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Overwrite) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 var chg_fieldnames = tbl.GetDiffFieldNames();
                 // Building a lookup makes each Contains check below cheap. If a name is reported
                 // more than once it still produces one SET clause, so no column can be assigned
                 // twice in the statement.
                 var chg_fieldnames_dict = chg_fieldnames.ToLookup(it => it);
-                // An Overwrite buffer with no changed fields does not return early. It drops
+                // An UPDATED buffer with no changed fields does not return early. It drops
                 // through to the full update at the bottom, which rewrites every column and still
                 // increments UpSeq.
                 if (chg_fieldnames_dict.Count > 0) {
@@ -283,8 +283,8 @@ namespace Talnovan.LRP.Trz {
                     return dbdata.Execute(sb.ToString(), commandparam);
                 }
             }
-            // This is the full-update path. It runs for any state other than Overwrite, and also
-            // for an Overwrite buffer with no differences. Every column is written from the
+            // This is the full-update path. It runs for any state other than UPDATED, and also
+            // for an UPDATED buffer with no differences. Every column is written from the
             // buffer.
             commandparam.Add(dbdata.CreateParameterW("@ItemPairCD", tbl.ItemPairCD));
             commandparam.Add(dbdata.CreateParameterW("@ItemDis", tbl.ItemDis));
@@ -327,13 +327,13 @@ namespace Talnovan.LRP.Trz {
         /// <summary>
         /// Writes an edited GLMstItemChkReexm row back to the database, keyed by ItemCD, MstKindCD,
         /// ChkTyp, StartDT and Priority. It follows the same rules as the pair-item update: only
-        /// the changed fields go out when the buffer is Overwrite and has differences, otherwise
+        /// the changed fields go out when the buffer is UPDATED and has differences, otherwise
         /// every column is written. The audit columns are always set.
         /// </summary>
         private static CLError UpdateRecordGLMstItemChkReexm(CLDataDBData dbdata, CLDataGLMstItemChkReexm tbl) {
             var commandparam = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Overwrite) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 var chg_fieldnames = tbl.GetDiffFieldNames();
                 var chg_fieldnames_dict = chg_fieldnames.ToLookup(it => it);
                 if (chg_fieldnames_dict.Count > 0) {
@@ -597,7 +597,7 @@ namespace Talnovan.LRP.Trz {
                 }
             }
 
-            // This is the full-update path, taken for any state other than Overwrite or when no
+            // This is the full-update path, taken for any state other than UPDATED or when no
             // field differs. All non-key columns are rewritten from the buffer.
             commandparam.Add(dbdata.CreateParameterW("@ItemCD", tbl.ItemCD));
             commandparam.Add(dbdata.CreateParameterW("@MstKindCD", tbl.MstKindCD));

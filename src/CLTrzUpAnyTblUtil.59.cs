@@ -21,10 +21,10 @@ namespace Talnovan.LRP.Trz
         {
             List<System.Data.IDbDataParameter> parameter = new List<System.Data.IDbDataParameter>();
 
-            // Partial update runs only for a record in the Update state that reports at least one
+            // Partial update runs only for a record in the UPDATED state that reports at least one
             // changed field. Any other state, or an Update record with no changes, falls through
             // to the full rewrite below.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup serves only as a set for Contains, so a field name reported twice
                 // still adds its column and parameter once.
@@ -266,9 +266,9 @@ namespace Talnovan.LRP.Trz
         {
             List<System.Data.IDbDataParameter> parameter = new List<System.Data.IDbDataParameter>();
 
-            // Partial update runs only for a record in the Update state that has at least one
+            // Partial update runs only for a record in the UPDATED state that has at least one
             // changed field. Anything else falls through to the full rewrite.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFields.Count > 0)

@@ -11,7 +11,7 @@ namespace Talnovan.LRP.Trz
     /// <summary>
     /// 任意検体検査マスタ関連テーブル更新ユーティリティのクラス。
     /// </summary>
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         #region "[メソッド] GLMstItemChkVal専用：XML文字列解析処理"
 

@@ -28,10 +28,10 @@ namespace Talnovan.LRP.Trz
 		private static CLError UpdateRecordGLMstItemConv(CLDataDBData dbdata, CLDataGLMstItemConv tbl)
 		{
 			List<IDbDataParameter> pars = new List<IDbDataParameter>();
-			// Only a record in the UPDATE state takes the changed-columns path. Any other state,
+			// Only a record in the UPDATED state takes the changed-columns path. Any other state,
 			// or an UPDATE record with no changed fields, falls through to the statement below
 			// that writes every column.
-			if (tbl.GetCurrentDataState() == CLDataGLMstItemConv.enDataBuffState.UPDATE)
+			if (tbl.GetCurrentDataState() == CLDataGLMstItemConv.enDataBuffState.UPDATED)
 			{
 			
 				// The lookup is used only for Contains checks, so a field name reported twice
@@ -332,7 +332,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> pars = new List<IDbDataParameter>();
 			// As with the other table, a record in any state other than UPDATE, or with no changed
 			// fields, falls through to the full-column statement.
-			if (tbl.GetCurrentDataState() == CLDataGLMstItemConvTyp.enDataBuffState.UPDATE)
+			if (tbl.GetCurrentDataState() == CLDataGLMstItemConvTyp.enDataBuffState.UPDATED)
 			{
 			
 				// The lookup only answers Contains, so repeated field names collapse to one

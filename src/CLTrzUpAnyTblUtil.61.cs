@@ -13,7 +13,7 @@ namespace Talnovan.LRP.Trz
     {
         #region UpdateRecord
         /// <summary>
-        /// This method saves one result conversion rule row. If the buffer is in the Update state
+        /// This method saves one result conversion rule row. If the buffer is in the UPDATED state
         /// and reports changed columns, only those columns are sent. Otherwise every data column is
         /// sent. Either way the update counter, timestamp, workstation and staff member are
         /// refreshed. The result of Execute is returned as is.
@@ -21,11 +21,11 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstItemRsltConv(CLDataDBData dbdata, CLDataGLMstItemRsltConv tbl)
         {
             List<IDbDataParameter> parms = new List<IDbDataParameter>();
-            // Only a row in the Update state with at least one changed column gets a partial
+            // Only a row in the UPDATED state with at least one changed column gets a partial
             // statement. Any other state, or an Update row with no changed columns, falls through
             // to the full statement below. That statement rewrites every column and still bumps
             // UpSeq and the audit columns.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used only for Contains checks, so a column name reported twice
                 // still produces a single SET clause. A name that matches none of the checks below
@@ -418,7 +418,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstItemValidGr(CLDataDBData dbdata, CLDataGLMstItemValidGr tbl)
         {
             List<IDbDataParameter> parms = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> difffieldnames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (difffieldnames.Count > 0)
@@ -486,7 +486,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstKind(CLDataDBData dbdata, CLDataGLMstKind tbl)
         {
             List<IDbDataParameter> parms = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> difffieldnames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (difffieldnames.Count > 0)
@@ -583,7 +583,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLMstKindGr(CLDataDBData dbdata, CLDataGLMstKindGr tbl)
         {
             List<IDbDataParameter> parms = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> difffieldnames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (difffieldnames.Count > 0)

@@ -25,9 +25,9 @@ namespace Talnovan.LRP.Trz
         {
             CLError pError;
             List<IDbDataParameter> aParams = new List<IDbDataParameter>();
-            // A non-EDIT state, or an EDIT state with no changed field names, falls through to the
+            // A non-UPDATED state, or an UPDATED state with no changed field names, falls through to the
             // full update below, so every path writes the whole row.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EDIT)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 //バッファが修正されている時は、ここからが本処理の用意
                 //とりあえず変更のあったフィールドを取り出す
@@ -267,9 +267,9 @@ namespace Talnovan.LRP.Trz
         {
             CLError pError;
             List<IDbDataParameter> aParams = new List<IDbDataParameter>();
-            // Same rule as the item master: a non-EDIT state, or an empty change list, falls
+            // Same rule as the item master: a non-UPDATED state, or an empty change list, falls
             // through to the full update of every column.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EDIT)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 //バッファが修正されている時は、ここからが本処理の用意
                 //とりあえず変更のあったフィールドを取り出す

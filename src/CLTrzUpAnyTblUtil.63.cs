@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using System.Data.OleDb;
 
 using Talnovan.LRP.Core;
 using Talnovan.LRP.Log;
@@ -27,10 +26,10 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> pList = new List<IDbDataParameter>();
 
-			// The partial update runs only for a Modified buffer that reports at least one changed
+			// The partial update runs only for an UPDATED buffer that reports at least one changed
 			// field name. Any other state, or an empty diff, falls through to the full-row update
 			// at the end.
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// This is a lookup keyed on the field name, used only for Contains. A name
 				// reported twice counts once, and names that match no branch below are ignored.
@@ -319,7 +318,7 @@ namespace Talnovan.LRP.Trz
 
 
 			// Full-row update: every non-key column is written from the buffer. This path is taken
-			// when the buffer is not Modified or its diff list is empty.
+			// when the buffer is not UPDATED or its diff list is empty.
 			pList.Add(dbdata.CreateParameterW("@QCCD", tbl.QCCD));
 			pList.Add(dbdata.CreateParameterW("@QCCNC", tbl.QCCNC));
 			pList.Add(dbdata.CreateParameterW("@AnaCD", tbl.AnaCD));
@@ -364,7 +363,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> pList = new List<IDbDataParameter>();
 
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				var diffDict = tbl.GetDiffFieldNames().ToLookup(it => it);
 
@@ -464,7 +463,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> pList = new List<IDbDataParameter>();
 
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				var diffDict = tbl.GetDiffFieldNames().ToLookup(it => it);
 
@@ -630,7 +629,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> pList = new List<IDbDataParameter>();
 
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				var diffDict = tbl.GetDiffFieldNames().ToLookup(it => it);
 
@@ -701,7 +700,7 @@ namespace Talnovan.LRP.Trz
 			}
 
 
-			// This full write is used when the buffer is not Modified or reports no changed
+			// This full write is used when the buffer is not UPDATED or reports no changed
 			// fields.
 			pList.Add(dbdata.CreateParameterW("@RepTyp", tbl.RepTyp));
 			pList.Add(dbdata.CreateParameterW("@RepCD", tbl.RepCD));

@@ -15,10 +15,10 @@ namespace Talnovan.LRP.Trz
         {
             System.Collections.Generic.List<System.Data.IDbDataParameter> pars = new System.Collections.Generic.List<System.Data.IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EXISTS)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
-                // Only a record in the EXISTS state can take the partial update; any other state,
-                // or an EXISTS record with no changed fields, falls through to the full update
+                // Only a record in the UPDATED state can take the partial update; any other state,
+                // or an UPDATED record with no changed fields, falls through to the full update
                 // below.
                 var diffFields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 // With no changed fields the SET list would hold only the audit columns, so an
@@ -119,9 +119,9 @@ namespace Talnovan.LRP.Trz
         {
             System.Collections.Generic.List<System.Data.IDbDataParameter> pars = new System.Collections.Generic.List<System.Data.IDbDataParameter>();
 
-            // Same rule as for report setup: a partial update only for an EXISTS record with at
+            // Same rule as for report setup: a partial update only for an UPDATED record with at
             // least one changed field, otherwise every field is written.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EXISTS)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffFields.Count > 0)

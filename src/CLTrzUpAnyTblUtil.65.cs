@@ -19,12 +19,12 @@ namespace Talnovan.LRP.Trz
 
             // Any state other than UPDATE, and an UPDATE with an empty diff, takes the full-column
             // path at the end of the method. Only a non-empty diff builds a partial SET list.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used only as a set of changed field names; duplicate names fold
                 // into one key, so a column is never assigned twice. When no field differs, Count
                 // is zero and control falls through to the full update below, so a record in
-                // UPDATE state with no differences still rewrites every column and stamps the
+                // UPDATED state with no differences still rewrites every column and stamps the
                 // audit fields.
                 var col = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (col.Count > 0)
@@ -151,9 +151,9 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
-                // An empty diff in UPDATE state falls through to the full update below.
+                // An empty diff in UPDATED state falls through to the full update below.
                 var col = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (col.Count > 0)
                 {
@@ -294,9 +294,9 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
-                // An empty diff in UPDATE state falls through to the full update below.
+                // An empty diff in UPDATED state falls through to the full update below.
                 var col = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (col.Count > 0)
                 {
@@ -464,9 +464,9 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
-                // An empty diff in UPDATE state falls through to the full update below.
+                // An empty diff in UPDATED state falls through to the full update below.
                 var col = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (col.Count > 0)
                 {

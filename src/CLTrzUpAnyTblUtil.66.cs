@@ -23,11 +23,11 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> listParam = new List<IDbDataParameter>();
 
-			// The partial UPDATE is used only for a buffer in the RECORD_APPLY_MODIFY state that
+			// The partial UPDATE is used only for a buffer in the UPDATED state that
 			// reports at least one changed field name. Any other state, or an empty diff list,
 			// falls through to the full UPDATE at the end of the method, which writes every
 			// column.
-			if( tbl.GetCurrentDataState() == CLDataGLMstSet.enDataBuffState.RECORD_APPLY_MODIFY )
+			if( tbl.GetCurrentDataState() == CLDataGLMstSet.enDataBuffState.UPDATED )
 			{
 				// The lookup serves only as a set for Contains tests. A field name reported twice
 				// still produces a single assignment and a single parameter. Names that match no
@@ -158,10 +158,10 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> listParam = new List<IDbDataParameter>();
 
-			if( tbl.GetCurrentDataState() == CLDataGLMstTrust.enDataBuffState.RECORD_APPLY_MODIFY )
+			if( tbl.GetCurrentDataState() == CLDataGLMstTrust.enDataBuffState.UPDATED )
 			{
 				// The same partial-update rule applies as for GLMstSet: the state must be
-				// RECORD_APPLY_MODIFY and the diff must be non-empty, otherwise the full update
+				// UPDATED and the diff must be non-empty, otherwise the full update
 				// below runs.
 				ILookup<string, string> man = tbl.GetDiffFieldNames().ToLookup( it => it );
 				if( man.Count > 0 )
@@ -466,7 +466,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> listParam = new List<IDbDataParameter>();
 
-			if( tbl.GetCurrentDataState() == CLDataGLMstTrustConv.enDataBuffState.RECORD_APPLY_MODIFY )
+			if( tbl.GetCurrentDataState() == CLDataGLMstTrustConv.enDataBuffState.UPDATED )
 			{
 				ILookup<string, string> man = tbl.GetDiffFieldNames().ToLookup( it => it );
 				if( man.Count > 0 )
@@ -694,7 +694,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> listParam = new List<IDbDataParameter>();
 
-			if( tbl.GetCurrentDataState() == CLDataGLMstUnit.enDataBuffState.RECORD_APPLY_MODIFY )
+			if( tbl.GetCurrentDataState() == CLDataGLMstUnit.enDataBuffState.UPDATED )
 			{
 				ILookup<string, string> man = tbl.GetDiffFieldNames().ToLookup( it => it );
 				if( man.Count > 0 )
@@ -827,7 +827,7 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> listParam = new List<IDbDataParameter>();
 
-			if( tbl.GetCurrentDataState() == CLDataGLMstValidCom.enDataBuffState.RECORD_APPLY_MODIFY )
+			if( tbl.GetCurrentDataState() == CLDataGLMstValidCom.enDataBuffState.UPDATED )
 			{
 				ILookup<string, string> man = tbl.GetDiffFieldNames().ToLookup( it => it );
 				if( man.Count > 0 )

@@ -15,9 +15,9 @@ namespace Talnovan.LRP.Trz {
 
         /// <summary>
         /// Writes one GLMstWS row, matched by WSCD, and returns the CLError from dbdata.Execute. It
-        /// has two paths. If the row state is dsUpdate and the diff list names at least one field,
+        /// has two paths. If the row state is UPDATED and the diff list names at least one field,
         /// it builds an UPDATE that sets only those columns. Every other case falls through to a
-        /// fixed UPDATE that rewrites every column. That includes a dsUpdate row whose diff list is
+        /// fixed UPDATE that rewrites every column. That includes an UPDATED row whose diff list is
         /// empty, and the new and deleted rows that the later comment mentions. Both paths always
         /// bump UpSeq and set UpDTTM, UpPC and UpStaff.
         /// </summary>
@@ -33,7 +33,7 @@ namespace Talnovan.LRP.Trz {
             //データ行の状態はすでに更新済を前提とする
 
             //更新行か?
-            if (tbl.GetCurrentDataState() == CLDataGLMstWS.enDataBuffState.dsUpdate)
+            if (tbl.GetCurrentDataState() == CLDataGLMstWS.enDataBuffState.UPDATED)
             {
                 //更新された項目をチェックする
                 var updatedItems = tbl.GetDiffFieldNames().ToLookup(it => it);

@@ -18,7 +18,7 @@ namespace Talnovan.LRP.Trz {
 		private static CLError UpdateRecordGLMstWSBatContPos(CLDataDBData dbdata, CLDataGLMstWSBatContPos tbl)
 		{
 			List<System.Data.IDbDataParameter> prms = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATA_UPDATE) {
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
 				// ToLookup gives a set-like Contains check by column name. A name listed twice
 				// still adds its column only once, because each column is tested one time.
 				var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -91,7 +91,7 @@ namespace Talnovan.LRP.Trz {
 		private static CLError UpdateRecordGLMstWSFmy(CLDataDBData dbdata, CLDataGLMstWSFmy tbl)
 		{
 			List<System.Data.IDbDataParameter> prms = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATA_UPDATE) {
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
 				var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (diffFieldNames.Count > 0) {
 					StringBuilder sbSQL = new StringBuilder();
@@ -147,7 +147,7 @@ namespace Talnovan.LRP.Trz {
 		private static CLError UpdateRecordGLMstWSGr(CLDataDBData dbdata, CLDataGLMstWSGr tbl)
 		{
 			List<System.Data.IDbDataParameter> prms = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATA_UPDATE) {
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
 				var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (diffFieldNames.Count > 0) {
 					StringBuilder sbSQL = new StringBuilder();
@@ -213,7 +213,7 @@ namespace Talnovan.LRP.Trz {
 		private static CLError UpdateRecordGLMstWSItem(CLDataDBData dbdata, CLDataGLMstWSItem tbl)
 		{
 			List<System.Data.IDbDataParameter> prms = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATA_UPDATE) {
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
 				var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (diffFieldNames.Count > 0) {
 					StringBuilder sbSQL = new StringBuilder();
@@ -301,7 +301,7 @@ namespace Talnovan.LRP.Trz {
 		private static CLError UpdateRecordGLMstWSQcPos(CLDataDBData dbdata, CLDataGLMstWSQcPos tbl)
 		{
 			List<System.Data.IDbDataParameter> prms = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATA_UPDATE) {
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
 				var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (diffFieldNames.Count > 0) {
 					StringBuilder sbSQL = new StringBuilder();

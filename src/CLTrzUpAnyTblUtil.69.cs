@@ -15,9 +15,9 @@ namespace Talnovan.LRP.Trz {
         private static CLError UpdateRecordGLOnlErr(CLDataDBData dbdata, CLDataGLOnlErr tbl) {
             List<IDbDataParameter> paramlist = new List<IDbDataParameter>();
 
-            // Any state other than dataUpdated, such as a record without change tracking, skips to
+            // Any state other than UPDATED, such as a record without change tracking, skips to
             // the full update that writes every column.
-            if (tbl.GetCurrentDataState() == CLDataGLOnlErr.enDataBuffState.dataUpdated) {
+            if (tbl.GetCurrentDataState() == CLDataGLOnlErr.enDataBuffState.UPDATED) {
                 // A lookup is used only as a membership test, so a field name reported more than
                 // once is still set only once.
                 var diffList = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -266,9 +266,9 @@ namespace Talnovan.LRP.Trz {
         private static CLError UpdateRecordGLOnlRaw(CLDataDBData dbdata, CLDataGLOnlRaw tbl) {
             List<IDbDataParameter> paramlist = new List<IDbDataParameter>();
 
-            // Any state other than dataUpdated skips to the full update that writes every non-key
+            // Any state other than UPDATED skips to the full update that writes every non-key
             // column.
-            if (tbl.GetCurrentDataState() == CLDataGLOnlRaw.enDataBuffState.dataUpdated) {
+            if (tbl.GetCurrentDataState() == CLDataGLOnlRaw.enDataBuffState.UPDATED) {
                 var diffList = tbl.GetDiffFieldNames().ToLookup(it => it);
 
                 // An empty diff falls through to the full update below, which rewrites every

@@ -27,10 +27,10 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> dbParams = new List<IDbDataParameter>();
 
-            // Only a record in the Update state with at least one changed field gets a partial
+            // Only a record in the UPDATED state with at least one changed field gets a partial
             // UPDATE; every other state, or an Update with no changed fields, falls through to the
             // full-column UPDATE below.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 var drCols = tbl.GetDiffFieldNames().ToLookup(it => it);
                 // An empty diff set still reaches the full UPDATE below, so an unchanged record is
                 // rewritten with all its current values and its revision is still stamped.
@@ -314,7 +314,7 @@ namespace Talnovan.LRP.Trz
 
             // Same rule as for GLOnlRawDat: the partial UPDATE only for an Update-state record
             // with changed fields, otherwise the full UPDATE below.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 var drCols = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (drCols.Count > 0) {
                     StringBuilder sbSql = new StringBuilder();

@@ -11,7 +11,7 @@ namespace Talnovan.LRP.Trz
 	/// <summary>
 	/// 任意テーブルの情報を更新するUtilです。
 	/// </summary>
-	internal class CLTrzUpAnyTblUtil
+	internal partial class CLTrzUpAnyTblUtil
 	{
 		/// <summary>
 		/// [B5003-004] 収納BOXコンテナ情報
@@ -25,12 +25,12 @@ namespace Talnovan.LRP.Trz
 		private static CLError UpdateRecordGLTrzCont(CLDataDBData dbdata, CLDataGLTrzCont tbl)
 		{
 			List<System.Data.IDbDataParameter> lstParam = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Normal)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// A lookup is used only for fast Contains tests. Duplicate names in the diff
 				// collapse to one key, so a column can never be set twice.
 				var lstUpdFld = tbl.GetDiffFieldNames().ToLookup(it => it);
-				// A Normal buffer with an empty diff does not return here. It falls through to the
+				// An UPDATED buffer with an empty diff does not return here. It falls through to the
 				// full update, which rewrites every column and still bumps UpSeq. Buffers in any
 				// other state always take the full path.
 				if (lstUpdFld.Count > 0)
@@ -466,9 +466,9 @@ namespace Talnovan.LRP.Trz
 		private static CLError UpdateRecordGLTrzDatSnd(CLDataDBData dbdata, CLDataGLTrzDatSnd tbl)
 		{
 			List<System.Data.IDbDataParameter> lstParam = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Normal)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
-				// As in the container update, only a Normal buffer with at least one changed field
+				// As in the container update, only an UPDATED buffer with at least one changed field
 				// gets the partial statement. Everything else rewrites all six data columns.
 				var lstUpdFld = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (lstUpdFld.Count > 0)
@@ -604,9 +604,9 @@ namespace Talnovan.LRP.Trz
 		private static CLError UpdateRecordGLTrzDatSndCont(CLDataDBData dbdata, CLDataGLTrzDatSndCont tbl)
 		{
 			List<System.Data.IDbDataParameter> lstParam = new List<System.Data.IDbDataParameter>();
-			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Normal)
+			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
-				// Same rule: the partial statement requires a Normal buffer and a non-empty diff.
+				// Same rule: the partial statement requires an UPDATED buffer and a non-empty diff.
 				// An empty diff leads to the full rewrite below.
 				var lstUpdFld = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (lstUpdFld.Count > 0)

@@ -13,7 +13,7 @@ namespace Talnovan.LRP.Trz
     /// テーブルデータ更新
     /// ※トランザクション開始中に使用する事
     /// </summary>
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         #region [GLTrzDatSndItem]
 
@@ -26,10 +26,10 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prmList = new List<IDbDataParameter>();
 
-            // Only a buffer in State2 is tried as a partial update; any other state, or State2
+            // Only a buffer in UPDATED is tried as a partial update; any other state, or UPDATED
             // with no changed field names, drops through to the full update below that writes
             // every column.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.State2)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 //バッファ中のデータ差分更新
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -159,8 +159,8 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prmList = new List<IDbDataParameter>();
 
-            // Differences only apply in State2; otherwise every column is written.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.State2)
+            // Differences only apply in UPDATED; otherwise every column is written.
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 //バッファ中のデータ差分更新
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -284,7 +284,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prmList = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.State2)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 //バッファ中のデータ差分更新
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -581,7 +581,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> prmList = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.State2)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 //バッファ中のデータ差分更新
                 var diffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);

@@ -29,7 +29,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> lstParam = new List<IDbDataParameter>();
             // Only the modify state takes the changed-fields path. Any other state goes straight
             // to the full update.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DataModify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // A lookup is used only as a set of names for Contains. A name reported twice
                 // collapses to one entry, so no column is written twice. Names are matched
@@ -222,7 +222,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> lstParam = new List<IDbDataParameter>();
             // Only the modify state can produce a partial statement.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DataModify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 // With no changed names, the full update below runs instead of returning early.
@@ -556,7 +556,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> lstParam = new List<IDbDataParameter>();
             // Only the modify state can produce a partial statement.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DataModify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffFields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 // With no changed names, the full update below runs instead of returning early.

@@ -25,9 +25,9 @@ namespace Talnovan.LRP.Trz
             // parameter for a column left out of SET is harmless but one named in SET and never
             // added makes the statement fail.
             List<IDbDataParameter> param = new List<IDbDataParameter>();
-            // Only a buffer in the Update state may write a partial SET; every other state falls
+            // Only a buffer in the UPDATED state may write a partial SET; every other state falls
             // through to the full update below, which writes every column from the buffer.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is built so each field check below is a single Contains call; a field
                 // listed twice still counts once.
@@ -114,7 +114,7 @@ namespace Talnovan.LRP.Trz
             // binds them by name, so the order does not matter.
             param.Add(dbdata.CreateParameter("@UpPC", CLAPF.Instance.SysDefDeviceDeviceIDInt));
             param.Add(dbdata.CreateParameter("@UpStaff", CLTrzCmdIO.GetCurrentStaffID()));
-            // This full form is used when the buffer is not in the Update state or when it has no
+            // This full form is used when the buffer is not in the UPDATED state or when it has no
             // diff, and it rewrites Can as well as the stamp columns.
             return dbdata.Execute("UPDATE GLTrzOutTo SET " +
                 "Can = @Can" +
@@ -136,7 +136,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> param = new List<IDbDataParameter>();
             // The same partial-or-full rule applies as in the output target update, with a
             // four-column key here.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diff = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (0 < diff.Count)
@@ -306,7 +306,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLTrzRep(CLDataDBData dbdata, CLDataGLTrzRep tbl)
         {
             List<IDbDataParameter> param = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The same partial-or-full rule applies, with a six-column key: RID, RepTyp,
                 // RepCD, InfTyp, InfCD and Rev.
@@ -672,7 +672,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLTrzRepImage(CLDataDBData dbdata, CLDataGLTrzRepImage tbl)
         {
             List<IDbDataParameter> param = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The same partial-or-full rule applies, with a five-column key; ImageSeq picks
                 // out one image of a report revision.

@@ -19,10 +19,10 @@ namespace Talnovan.LRP.Trz {
             // with changes, otherwise every column. Both ways add the same four stamp columns.
             List<System.Data.IDbDataParameter> dbparams = new List<System.Data.IDbDataParameter>();
 
-            // Any state other than DBEXIST, or DBEXIST with no changed fields, drops through to
+            // Any state other than UPDATED, or UPDATED with no changed fields, drops through to
             // the full-column UPDATE. That statement is still an UPDATE, so a row with these keys
             // must already exist for anything to be written.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DBEXIST) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // The lookup only answers Contains, so a field name reported twice still gives one
                 // SET entry and one parameter. Names are matched as exact strings, so a field not
                 // spelled exactly as below is never written.
@@ -173,7 +173,7 @@ namespace Talnovan.LRP.Trz {
             // Same pattern as GLTrzRepLog. The row key here is RID, InContSeq, AnaCD and AnaSeq.
             List<System.Data.IDbDataParameter> dbparams = new List<System.Data.IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DBEXIST) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 // Only Can, Snd and SndCnt can be written. Any other changed name leads to an
                 // update of the stamp columns only.
                 var dbdiffs = tbl.GetDiffFieldNames().ToLookup(it => it);
@@ -261,7 +261,7 @@ namespace Talnovan.LRP.Trz {
             // Same pattern as the others. The row is identified by ID alone.
             List<System.Data.IDbDataParameter> dbparams = new List<System.Data.IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DBEXIST) {
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED) {
                 var dbdiffs = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (dbdiffs.Count > 0) {
                     // UPDATE 文構成

@@ -24,7 +24,7 @@ namespace Talnovan.LRP.Trz
             // Any other state, and an update state with an empty diff list, falls through to the
             // full overwrite below. A record flagged as updated but with no differences is
             // therefore still written in full, and its UpSeq is still bumped.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATASTATE_UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // A lookup gives Contains checks by field name. If a name appears more than once
                 // in the diff list, it still adds its column only once.
@@ -354,7 +354,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLWSOnlPic(CLDataDBData dbdata,CLDataGLWSOnlPic tbl)
         {
             List<IDbDataParameter> list = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATASTATE_UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffLookup = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffLookup.Count > 0)
@@ -511,7 +511,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordGLWSOnlSeq(CLDataDBData dbdata,CLDataGLWSOnlSeq tbl)
         {
             List<IDbDataParameter> list = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DATASTATE_UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffLookup = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffLookup.Count > 0)

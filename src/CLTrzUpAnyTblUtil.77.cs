@@ -22,8 +22,8 @@ namespace Talnovan.LRP.Trz
     {
         /// <summary>
         /// Writes one GLWSOnlWave row, found by RID, ItemCD, Seq and ReexmSeq. When the buffer is
-        /// Modified and reports changed field names, only those columns are set. In every other
-        /// case, including Modified with no reported differences, all data columns are written.
+        /// UPDATED and reports changed field names, only those columns are set. In every other
+        /// case, including UPDATED with no reported differences, all data columns are written.
         /// Both paths also bump UpSeq and stamp UpDTTM, UpPC and UpStaff, so each call writes the
         /// row even when no data value changed.
         /// </summary>
@@ -31,7 +31,7 @@ namespace Talnovan.LRP.Trz
         {
 			
 			List<System.Data.IDbDataParameter> param = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // A lookup is used only for its Contains test on field names, and duplicate names
                 // collapse into one key. Names are matched exactly, so a name reported in a
@@ -168,7 +168,7 @@ namespace Talnovan.LRP.Trz
         {
 			
 			List<System.Data.IDbDataParameter> param = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> hd = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (hd.Count > 0)
@@ -296,7 +296,7 @@ namespace Talnovan.LRP.Trz
         {
 			
 			List<System.Data.IDbDataParameter> param = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> hd = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (hd.Count > 0)
@@ -612,7 +612,7 @@ namespace Talnovan.LRP.Trz
         {
 			
 			List<System.Data.IDbDataParameter> param = new List<System.Data.IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> hd = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (hd.Count > 0)
@@ -646,7 +646,7 @@ namespace Talnovan.LRP.Trz
 
 
                     // This method has the same invariant as the other updates: the audit columns
-                    // are always appended, so a Modified buffer with neither Can nor WSSTS changed
+                    // are always appended, so an UPDATED buffer with neither Can nor WSSTS changed
                     // still produces a valid statement.
                     if (bFirstField == false)
                         sb.Append(", ");

@@ -10,10 +10,10 @@ namespace Talnovan.LRP.Trz
 {
     /// <summary>
     /// Each method writes one record type back by its key, building a SET list from only the
-    /// changed fields when the record reports itself Modified, and otherwise writing every mapped
+    /// changed fields when the record reports itself UPDATED, and otherwise writing every mapped
     /// column.
     /// </summary>
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
         /// Updates one Jnl row identified by JnlUpSeq; at least one changed field is needed for the
@@ -24,12 +24,12 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> ps = new List<IDbDataParameter>(12);
 
             // Updateされたフィールド情報を取得し、有効な場合SQL文字列を作成します
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // A lookup is built from the changed field names so each column test below is a
                 // simple membership check; a name listed twice still yields one SET clause.
                 ILookup<String, String> flds = tbl.GetDiffFieldNames().ToLookup(it => it);
-                // An empty change list on a Modified record falls through to the full update
+                // An empty change list on an UPDATED record falls through to the full update
                 // rather than issuing an UPDATE with no SET clause, which would be invalid SQL.
                 if (flds.Count > 0)
                 {
@@ -177,7 +177,7 @@ namespace Talnovan.LRP.Trz
             // Status
             ps.Add(dbdata.CreateParameterW("@Status", tbl.Status));
 
-            // Reached for any state other than Modified, or for Modified with no known changed
+            // Reached for any state other than UPDATED, or for UPDATED with no known changed
             // fields; every column is overwritten with the record's current values.
             return dbdata.Execute("UPDATE Jnl SET KeyCategory = @KeyCategory, KeyInfo = @KeyInfo, CmdTyp = @CmdTyp, Version = @Version, StaffID = @StaffID, [Timestamp] = @Timestamp, OwnerID = @OwnerID, InDataImage = @InDataImage, OutDataImage = @OutDataImage, Status = @Status WHERE JnlUpSeq = @JnlUpSeq", ps);
 
@@ -191,7 +191,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> ps = new List<IDbDataParameter>(12);
 
             // Updateされたフィールド情報を取得し、有効な場合SQL文字列を作成します
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<String, String> flds = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (flds.Count > 0)
@@ -242,7 +242,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> ps = new List<IDbDataParameter>(12);
 
             // Updateされたフィールド情報を取得し、有効な場合SQL文字列を作成します
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<String, String> flds = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (flds.Count > 0)
@@ -285,7 +285,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> ps = new List<IDbDataParameter>(12);
 
             // Updateされたフィールド情報を取得し、有効な場合SQL文字列を作成します
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<String, String> flds = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (flds.Count > 0)
@@ -328,7 +328,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> ps = new List<IDbDataParameter>(12);
 
             // Updateされたフィールド情報を取得し、有効な場合SQL文字列を作成します
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<String, String> flds = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (flds.Count > 0)
@@ -372,7 +372,7 @@ namespace Talnovan.LRP.Trz
             List<IDbDataParameter> ps = new List<IDbDataParameter>(12);
 
             // Updateされたフィールド情報を取得し、有効な場合SQL文字列を作成します
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<String, String> flds = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (flds.Count > 0)

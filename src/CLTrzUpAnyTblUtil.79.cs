@@ -22,9 +22,9 @@ namespace Talnovan.LRP.Trz
 		private static CLError UpdateRecordPFDatPat(CLDataDBData dbdata, CLDataPFDatPat tbl)
 		{
 			List<IDbDataParameter> arrPara = new List<IDbDataParameter>();
-			// Only a buffer in the UPDATE state takes the diff path; any other state, or an UPDATE
+			// Only a buffer in the UPDATED state takes the diff path; any other state, or an UPDATED buffer
 			// with no changed fields, falls through and writes every column.
-			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATE)
+			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATED)
 			{
 				// A lookup is used as a set of changed field names; a name that appears twice
 				// still adds its column only once, because each column has a single Contains
@@ -359,7 +359,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> arrPara = new List<IDbDataParameter>();
 			// The state is compared with the enum nested in CLDataPFDatPat even though the buffer
 			// here is a CLDataPFDatPatAct.
-			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATE)
+			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATED)
 			{
 				var lstOnlyDiff = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (lstOnlyDiff.Count > 0)
@@ -564,7 +564,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> arrPara = new List<IDbDataParameter>();
 			// The state check again uses the enum from CLDataPFDatPat; any other state, or no
 			// changed fields, leads to the full update.
-			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATE)
+			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATED)
 			{
 				var lstOnlyDiff = tbl.GetDiffFieldNames().ToLookup(it => it);
 				if (lstOnlyDiff.Count > 0)

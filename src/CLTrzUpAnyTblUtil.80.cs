@@ -11,7 +11,7 @@ namespace Talnovan.LRP.Trz
 {
 	/// <summary>各テーブルの更新処理実装クラス。</summary>
 	//-------------------------------------------------------------------------
-	internal class CLTrzUpAnyTblUtil
+	internal partial class CLTrzUpAnyTblUtil
 	{
 		/// <summary>レコードを更新する。</summary>
 		private static CLError UpdateRecordPFMstApp( CLDataDBData dbdata, CLDataPFMstApp tbl)
@@ -20,9 +20,9 @@ namespace Talnovan.LRP.Trz
 			// added twice.
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-			// Only a Modified record gets the partial UPDATE. Any other state falls through to the
+			// Only an UPDATED record gets the partial UPDATE. Any other state falls through to the
 			// full UPDATE below, which writes every column from the buffer.
-			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// DB変更対象カラム名配列を取得する。
 				ILookup<string, string> colname = tbl.GetDiffFieldNames().ToLookup( it => it);
@@ -150,7 +150,7 @@ namespace Talnovan.LRP.Trz
 
 					return dbdata.Execute( sb.ToString(), prms);
 				}	//	if( colname.Count > 0)
-			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 
 			////////////////////////////////////////////
 			// 変更区分がMODIFIEDでないか、上でリターン出来なかったら。
@@ -191,9 +191,9 @@ namespace Talnovan.LRP.Trz
 		{
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
-			// Same rule as the other tables: only Modified records with at least one diff name get
+			// Same rule as the other tables: only UPDATED records with at least one diff name get
 			// a partial UPDATE. Everything else rewrites all columns.
-			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// DB変更対象カラム名配列を取得する。
 				ILookup<string, string> colname = tbl.GetDiffFieldNames().ToLookup( it => it);
@@ -277,7 +277,7 @@ namespace Talnovan.LRP.Trz
 
 					return dbdata.Execute( sb.ToString(), prms);
 				}	//	if( colname.Count > 0)
-			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 
 			////////////////////////////////////////////
 			// 変更区分がMODIFIEDでないか、上でリターン出来なかったら。
@@ -317,7 +317,7 @@ namespace Talnovan.LRP.Trz
 
 			// Login user rows follow the same partial-or-full rule. PWD and HashTyp are separate
 			// columns, so a partial update can write one without the other.
-			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// DB変更対象カラム名配列を取得する。
 				ILookup<string, string> colname = tbl.GetDiffFieldNames().ToLookup( it => it);
@@ -439,7 +439,7 @@ namespace Talnovan.LRP.Trz
 
 					return dbdata.Execute( sb.ToString(), prms);
 				}	//	if( colname.Count > 0)
-			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 
 			////////////////////////////////////////////
 			// 変更区分がMODIFIEDでないか、上でリターン出来なかったら。
@@ -481,7 +481,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
 			// Department rows use the same partial-or-full rule, keyed by three columns.
-			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// DB変更対象カラム名配列を取得する。
 				ILookup<string, string> colname = tbl.GetDiffFieldNames().ToLookup( it => it);
@@ -625,7 +625,7 @@ namespace Talnovan.LRP.Trz
 
 					return dbdata.Execute( sb.ToString(), prms);
 				}	//	if( colname.Count > 0)
-			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 
 			////////////////////////////////////////////
 			// 変更区分がMODIFIEDでないか、上でリターン出来なかったら。
@@ -671,7 +671,7 @@ namespace Talnovan.LRP.Trz
 			List<IDbDataParameter> prms = new List<IDbDataParameter>();
 
 			// Facility rows use the same partial-or-full rule, keyed by FacilitiesCD alone.
-			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 			{
 				// DB変更対象カラム名配列を取得する。
 				ILookup<string, string> colname = tbl.GetDiffFieldNames().ToLookup( it => it);
@@ -767,7 +767,7 @@ namespace Talnovan.LRP.Trz
 
 					return dbdata.Execute( sb.ToString(), prms);
 				}	//	if( colname.Count > 0)
-			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modified)
+			}	// if( tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
 
 			////////////////////////////////////////////
 			// 変更区分がMODIFIEDでないか、上でリターン出来なかったら。

@@ -12,7 +12,7 @@ namespace Talnovan.LRP.Trz
     {
         /// <summary>
         /// Saves one facility group row keyed by facility group code and facility code. Only the
-        /// changed columns are written when the buffer is in UPDATE state and reports differences;
+        /// changed columns are written when the buffer is in UPDATED state and reports differences;
         /// otherwise all columns are written. Either way, the update counter, timestamp,
         /// workstation and staff member are stamped on the row.
         /// </summary>
@@ -24,13 +24,13 @@ namespace Talnovan.LRP.Trz
             var lstParam = new List<IDbDataParameter>();
             // Any state other than UPDATE, including an unknown one, takes the full write below,
             // which sets every non-key column from the buffer.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The changed field names are put into a lookup so each column test below is a
                 // single Contains call; a duplicate name does no harm, because each column is
                 // tested once in a fixed order and is appended at most once.
                 var dicInclude = tbl.GetDiffFieldNames().ToLookup<string, string>(it => it);
-                // An UPDATE state with no changed fields falls through to the full write below
+                // An UPDATED state with no changed fields falls through to the full write below
                 // instead of skipping the save, so the stamp columns are still updated and every
                 // column is rewritten from the buffer.
                 if (dicInclude.Count > 0)
@@ -133,7 +133,7 @@ namespace Talnovan.LRP.Trz
         )
         {
             var lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var dicInclude = tbl.GetDiffFieldNames().ToLookup<string, string>(it => it);
                 if (dicInclude.Count > 0)
@@ -247,7 +247,7 @@ namespace Talnovan.LRP.Trz
         )
         {
             var lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var dicInclude = tbl.GetDiffFieldNames().ToLookup<string, string>(it => it);
                 if (dicInclude.Count > 0)
@@ -315,7 +315,7 @@ namespace Talnovan.LRP.Trz
         )
         {
             var lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var dicInclude = tbl.GetDiffFieldNames().ToLookup<string, string>(it => it);
                 if (dicInclude.Count > 0)
@@ -382,7 +382,7 @@ namespace Talnovan.LRP.Trz
         )
         {
             var lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var dicInclude = tbl.GetDiffFieldNames().ToLookup<string, string>(it => it);
                 if (dicInclude.Count > 0)
@@ -566,7 +566,7 @@ namespace Talnovan.LRP.Trz
         )
         {
             var lstParam = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATE)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var dicInclude = tbl.GetDiffFieldNames().ToLookup<string, string>(it => it);
                 if (dicInclude.Count > 0)

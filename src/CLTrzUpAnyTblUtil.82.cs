@@ -15,7 +15,7 @@ namespace Talnovan.LRP.Trz
     partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
-        /// Saves one PFMstMsg record. In the Update state with a non-empty diff only the changed
+        /// Saves one PFMstMsg record. In the UPDATED state with a non-empty diff only the changed
         /// columns are written; otherwise all columns are. Every path increments UpSeq and stamps
         /// UpDTTM, UpPC and UpStaff.
         /// </summary>
@@ -23,13 +23,13 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> arrPrm = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The diff field names are put into a lookup so that each Contains check below is
                 // a key probe; a name that appears more than once in the diff still yields one SET
                 // clause, because each column is tested once in a fixed order.
                 ILookup<string, string> changedfields = tbl.GetDiffFieldNames().ToLookup(it => it);
-                // When the record is in the Update state but reports no changed fields, the else
+                // When the record is in the UPDATED state but reports no changed fields, the else
                 // branch writes every column from the buffer instead of skipping the save, so the
                 // revision counter, time, workstation and staff are still stamped.
                 if (changedfields.Count > 0)
@@ -183,13 +183,13 @@ arrPrm.Add(dbdata.CreateParameterW("@AppID", tbl.AppID));
         /// <summary>
         /// Saves one PFMstNationality record keyed by NationalityCD, following the same three paths
         /// as the message table: changed columns only, all columns on an empty diff, and all
-        /// columns when not in the Update state.
+        /// columns when not in the UPDATED state.
         /// </summary>
         private static CLError UpdateRecordPFMstNationality(CLDataDBData dbdata, CLDataPFMstNationality tbl)
         {
             List<IDbDataParameter> arrPrm = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> changedfields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (changedfields.Count > 0)
@@ -264,7 +264,7 @@ arrPrm.Add(dbdata.CreateParameterW("@AppID", tbl.AppID));
         {
             List<IDbDataParameter> arrPrm = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> changedfields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (changedfields.Count > 0)
@@ -341,7 +341,7 @@ arrPrm.Add(dbdata.CreateParameterW("@AppID", tbl.AppID));
         {
             List<IDbDataParameter> arrPrm = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> changedfields = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (changedfields.Count > 0)
@@ -510,7 +510,7 @@ arrPrm.Add(dbdata.CreateParameterW("@AppID", tbl.AppID));
 
                     // This statement and the one for the non-update state are the same text;
                     // keeping them identical ensures a record saved with an empty diff ends up
-                    // exactly as one saved outside the Update state.
+                    // exactly as one saved outside the UPDATED state.
                     return dbdata.Execute("UPDATE PFMstOnlProtocol SET Can = @Can, OnlProtocolNM = @OnlProtocolNM, OdrQuery = @OdrQuery, OdrOrder = @OdrOrder, OdrLbl = @OdrLbl, OdrArr = @OdrArr, OdrRslt = @OdrRslt, OdrDisp = @OdrDisp, OdrGUI = @OdrGUI, OdrQC = @OdrQC, OdrWS = @OdrWS, OdrPolling = @OdrPolling, OdrPollingTM = @OdrPollingTM, OpxExCD1 = @OpxExCD1, OpxExCD2 = @OpxExCD2, StsTest = @StsTest, UpSeq = CASE WHEN UpSeq >= 32767 THEN 0 ELSE UpSeq+1 END, UpDTTM = CURRENT_TIMESTAMP, UpPC = @UpPC, UpStaff = @UpStaff WHERE OnlProtocolCD = @OnlProtocolCD", arrPrm);
                 }
             }

@@ -30,7 +30,7 @@ namespace Talnovan.LRP.Trz
             // One parameter list serves whichever path runs; the partial path returns before the
             // full path adds anything, so no name is ever added twice.
             List<IDbDataParameter> oParameters = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.enDbBuff_Update)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // ToLookup is used only as a set: it drops duplicate field names, and Contains on
                 // a missing key returns false rather than throwing. A field name not listed below

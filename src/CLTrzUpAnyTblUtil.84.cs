@@ -12,9 +12,9 @@ namespace Talnovan.LRP.Trz
     internal partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
-        /// Writes one PFMstOpxEx row back to the database, keyed by OpxExCD. A Modify-state record
+        /// Writes one PFMstOpxEx row back to the database, keyed by OpxExCD. An UPDATED-state record
         /// with at least one changed field gets an UPDATE of only those columns. Every other case,
-        /// including Modify with no changed fields, falls through to an UPDATE of every column.
+        /// including UPDATED with no changed fields, falls through to an UPDATE of every column.
         /// Both paths also stamp the audit columns UpSeq, UpDTTM, UpPC and UpStaff, and both return
         /// whatever Execute returns.
         /// </summary>
@@ -23,10 +23,10 @@ namespace Talnovan.LRP.Trz
         {
             var parameters = new List<IDbDataParameter>();
 
-            // Only the Modify state is trusted to carry a meaningful diff list. Any other state
+            // Only the UPDATED state is trusted to carry a meaningful diff list. Any other state
             // skips the partial path and rewrites all columns, so a record in an unexpected state
             // still saves completely.
-            if (tbl.GetCurrentDataState() == DB.CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == DB.CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used as a set: duplicate names from GetDiffFieldNames collapse to
                 // one key, so a column is never assigned twice. Matching uses the default string
@@ -495,9 +495,9 @@ WHERE OpxExCD = @OpxExCD
         {
             var parameters = new List<IDbDataParameter>();
 
-            // Only the Modify state uses the changed-field list. Any other state, or an empty
+            // Only the UPDATED state uses the changed-field list. Any other state, or an empty
             // list, rewrites every column below.
-            if (tbl.GetCurrentDataState() == DB.CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == DB.CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // Duplicate names collapse, and matching is exact and case-sensitive. A column
                 // whose check string differs from the reported field name is not saved on this

@@ -19,16 +19,16 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordPFMstPatItem(CLDataDBData dbdata, CLDataPFMstPatItem tbl)
         {
             IList<IDbDataParameter> arrParams = new List<IDbDataParameter>();
-            // Only a record in the DB state has a baseline to compare against. Any other state
+            // Only a record in the UPDATED state has a baseline to compare against. Any other state
             // skips straight to the full update, which writes every column.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DB)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The changed field names go into a lookup so that each column check below is a
                 // quick membership test. If the same name appears twice, it still adds its column
                 // only once.
                 ILookup<string, string> lkDiffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 // Zero changed fields does not end the method here. Control falls through to the
-                // full update after the if block, so a record in the DB state with no reported
+                // full update after the if block, so a record in the UPDATED state with no reported
                 // changes still has every column rewritten and its audit columns refreshed.
                 if (lkDiffFieldNames.Count > 0)
                 {
@@ -182,7 +182,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordPFMstPatItemRsltGr(CLDataDBData dbdata, CLDataPFMstPatItemRsltGr tbl)
         {
             IList<IDbDataParameter> arrParams = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DB)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> lkDiffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (lkDiffFieldNames.Count > 0)
@@ -257,7 +257,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordPFMstRace(CLDataDBData dbdata, CLDataPFMstRace tbl)
         {
             IList<IDbDataParameter> arrParams = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DB)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> lkDiffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (lkDiffFieldNames.Count > 0)
@@ -320,7 +320,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordPFMstStaff(CLDataDBData dbdata, CLDataPFMstStaff tbl)
         {
             IList<IDbDataParameter> arrParams = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DB)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> lkDiffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (lkDiffFieldNames.Count > 0)
@@ -492,7 +492,7 @@ namespace Talnovan.LRP.Trz
         private static CLError UpdateRecordPFTrzAlert(CLDataDBData dbdata, CLDataPFTrzAlert tbl)
         {
             IList<IDbDataParameter> arrParams = new List<IDbDataParameter>();
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.DB)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 ILookup<string, string> lkDiffFieldNames = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (lkDiffFieldNames.Count > 0)

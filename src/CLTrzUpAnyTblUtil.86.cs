@@ -13,7 +13,7 @@ namespace Talnovan.LRP.Trz
     {
         /// <summary>
         /// Updates one application-setting row identified by AppID, StaffID, ParamID1 and ParamID2.
-        /// In Modify state it writes only the changed fields. Otherwise it writes every non-key
+        /// In UPDATED state it writes only the changed fields. Otherwise it writes every non-key
         /// field. Both paths stamp the rolling sequence, server time, device and staff. The result
         /// of Execute is returned unchanged.
         /// </summary>
@@ -21,13 +21,13 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> parameters = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // ToLookup turns the changed names into a set for the Contains checks below, so a
                 // duplicated name still yields one assignment. Names that match no column listed
                 // below are ignored.
                 var diffNms = tbl.GetDiffFieldNames().ToLookup(it => it);
-                // Partial updates run only when the buffer is in Modify state and reports at least
+                // Partial updates run only when the buffer is in UPDATED state and reports at least
                 // one changed name. Any other state, or an empty change list, falls through to the
                 // full-row update after this block.
                 if (diffNms.Count() > 0)
@@ -166,7 +166,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> parameters = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffNms = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffNms.Count() > 0)
@@ -256,7 +256,7 @@ namespace Talnovan.LRP.Trz
                 }
             }
 
-            // Full-row path, used when the buffer is not in Modify state or reports no changes.
+            // Full-row path, used when the buffer is not in UPDATED state or reports no changes.
             // Every column except ID is overwritten from tbl.
             parameters.Add(dbdata.CreateParameter("@ID", tbl.ID));
             parameters.Add(dbdata.CreateParameter("@DeviceID", tbl.DeviceID));
@@ -277,7 +277,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> parameters = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffNms = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffNms.Count() > 0)
@@ -437,7 +437,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> parameters = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffNms = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffNms.Count() > 0)
@@ -554,7 +554,7 @@ namespace Talnovan.LRP.Trz
         {
             List<IDbDataParameter> parameters = new List<IDbDataParameter>();
 
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Modify)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 var diffNms = tbl.GetDiffFieldNames().ToLookup(it => it);
                 if (diffNms.Count() > 0)
@@ -711,7 +711,7 @@ namespace Talnovan.LRP.Trz
                 }
             }
 
-            // Full-row path, used outside Modify state or when no change is reported. Every
+            // Full-row path, used outside UPDATED state or when no change is reported. Every
             // non-key column is overwritten from tbl.
             parameters.Add(dbdata.CreateParameterW("@SndDate", tbl.SndDate));
             parameters.Add(dbdata.CreateParameterW("@OtherSYS", tbl.OtherSYS));

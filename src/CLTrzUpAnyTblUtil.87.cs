@@ -9,17 +9,17 @@ namespace Talnovan.LRP.Trz {
 
     /// <summary>
     /// Writes edited rows back to the SysDef, SysDefDevice and SysDefDeviceApp tables. Each method
-    /// has two paths. A record in EDIT state with at least one changed field name gets an UPDATE
+    /// has two paths. A record in UPDATED state with at least one changed field name gets an UPDATE
     /// listing only those columns. Any other record, or an edited one that reports no differences,
     /// gets an UPDATE that rewrites every column. Both paths always bump UpSeq and stamp UpDTTM,
     /// UpPC and UpStaff, so even an empty edit leaves a trace of who saved it and when.
     /// </summary>
-    internal class CLTrzUpAnyTblUtil {
+    internal partial class CLTrzUpAnyTblUtil {
         private static CLError UpdateRecordSysDef(CLDataDBData dbdata , CLDataSysDef tbl ) {
     			List<global::System.Data.IDbDataParameter> listDataParameter = new List<global::System.Data.IDbDataParameter>();
-    			// Only EDIT state uses the changed-field list. Records in any other buffer state
+    			// Only UPDATED state uses the changed-field list. Records in any other buffer state
     			// always take the full update.
-    			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EDIT ) {
+    			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED ) {
     				var listFieldName = from it in tbl.GetDiffFieldNames() select it;
     				
     				// The lookup is used only for Contains tests, so a field name reported more
@@ -139,8 +139,8 @@ namespace Talnovan.LRP.Trz {
     				}
     			}
     
-    			// Full-update path. It is reached when the record is not in EDIT state, or when it
-    			// is in EDIT state but reported no changed fields. Every non-key column is
+    			// Full-update path. It is reached when the record is not in UPDATED state, or when it
+    			// is in UPDATED state but reported no changed fields. Every non-key column is
     			// overwritten with the buffer's current value, whether or not it changed.
     			listDataParameter.Add( dbdata.CreateParameter( "@DeviceID" , tbl.DeviceID) ) ;
     			listDataParameter.Add( dbdata.CreateParameterW( "@AppID" , tbl.AppID) ) ;
@@ -165,8 +165,8 @@ namespace Talnovan.LRP.Trz {
 		/// </summary>
 		private static CLError UpdateRecordSysDefDevice(CLDataDBData dbdata , CLDataSysDefDevice tbl ) {
     			List<global::System.Data.IDbDataParameter> listDataParameter = new List<global::System.Data.IDbDataParameter>();
-    			// Only EDIT state uses the changed-field list, as in the SysDef method.
-    			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EDIT ) {
+    			// Only UPDATED state uses the changed-field list, as in the SysDef method.
+    			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED ) {
     				var listFieldName = from it in tbl.GetDiffFieldNames() select it;
     				
     				var dicFieldName = listFieldName.ToLookup(it => it);
@@ -510,8 +510,8 @@ namespace Talnovan.LRP.Trz {
 		/// </summary>
 		private static CLError UpdateRecordSysDefDeviceApp(CLDataDBData dbdata , CLDataSysDefDeviceApp tbl ) {
     			List<global::System.Data.IDbDataParameter> listDataParameter = new List<global::System.Data.IDbDataParameter>();
-    			// Only EDIT state uses the changed-field list, as in the SysDef method.
-    			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.EDIT ) {
+    			// Only UPDATED state uses the changed-field list, as in the SysDef method.
+    			if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED ) {
     				var listFieldName = from it in tbl.GetDiffFieldNames() select it;
     				
     				var dicFieldName = listFieldName.ToLookup(it => it);

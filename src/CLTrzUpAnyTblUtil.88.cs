@@ -22,10 +22,10 @@ namespace Talnovan.LRP.Trz
             bool first;
             var pars = new List<IDbDataParameter>();
 
-            // A partial SET list is built only when the buffer is in STANDBY and reports at least
+            // A partial SET list is built only when the buffer is in UPDATED and reports at least
             // one changed field. In any other state, or when nothing is reported as changed, the
             // code falls through to the full update below, which writes every editable column.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.STANDBY)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // ToLookup collapses repeated names, so a field listed twice in the diff still
                 // adds its parameter and SET clause only once.

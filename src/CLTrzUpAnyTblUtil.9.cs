@@ -6,7 +6,7 @@ namespace Talnovan.LRP.Trz
     /// <summary>
     /// 中間更新ファイル任意テーブルユーティリティクラス
     /// </summary>
-    internal class CLTrzUpAnyTblUtil
+    internal partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
         /// ＧＬ測定エラーデータ情報を表すXMLノードからデータオブジェクトを構築します。

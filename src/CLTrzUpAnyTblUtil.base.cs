@@ -27,7 +27,7 @@ namespace Talnovan.LRP.Trz
             // least one differing field name; any other state, including a changed record whose
             // diff list is empty, falls through to the full update below, which writes every
             // column.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.changed)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup is used only for its Contains test on each column name; duplicate
                 // names in the diff list collapse into one group, so a column is never appended
@@ -568,7 +568,7 @@ namespace Talnovan.LRP.Trz
 
             // A record that is not in the changed state, or that is changed with no differing
             // fields, takes the full update at the end and rewrites every column.
-            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.changed)
+            if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {
                 // The lookup gives a membership test per column name, and duplicate diff names
                 // cannot add the same column twice.

@@ -1189,7 +1189,7 @@ namespace Talnovan.LRP.Trz
             //既存コンテナの更新
             Action<CLDataGLTrzCont, CLTrzDataGLDatItem> updateTrzCont = (datacont, dataitem) =>
             {
-                if (datacont.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Init)
+                if (datacont.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.NO_CHANGE)
                 {
                     datacont.BeginUpdate();
                 }
@@ -1481,7 +1481,7 @@ namespace Talnovan.LRP.Trz
                 if (contcont.Value.LisBarCD.IsDBDEF())
                 {
                     //データ状態の確認
-                    if (contcont.Value.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.Init)
+                    if (contcont.Value.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.NO_CHANGE)
                     {
                         contcont.Value.BeginUpdate();
                     }
@@ -1511,10 +1511,10 @@ namespace Talnovan.LRP.Trz
 
                 switch (contcont.Value.GetCurrentDataState())
                 {
-                    case CLDataBuffBase.enDataBuffState.BeginInsert:
+                    case CLDataBuffBase.enDataBuffState.INSERTED:
                         prm.TblDetails.AddTblInfCore("0", contcont.Value);
                         break;
-                    case CLDataBuffBase.enDataBuffState.BeginUpdate:
+                    case CLDataBuffBase.enDataBuffState.UPDATED:
                         // Loaded containers are written only when a field actually differs from
                         // the before-image.
                         if (contcont.Value.GetDiffFieldNames().Take(1).Count() > 0)
@@ -1661,10 +1661,10 @@ namespace Talnovan.LRP.Trz
             {
                 switch (wsonlseqinf.GetCurrentDataState())
                 {
-                    case CLDataBuffBase.enDataBuffState.BeginInsert:
+                    case CLDataBuffBase.enDataBuffState.INSERTED:
                         prm.TblDetails.AddTblInfCore("0", wsonlseqinf);
                         break;
-                    case CLDataBuffBase.enDataBuffState.BeginUpdate:
+                    case CLDataBuffBase.enDataBuffState.UPDATED:
                         prm.TblDetails.AddTblInfCore("1", wsonlseqinf,
                                                      wsonlseqinf.CreateCLDataFromBeginUpdateData());
                         break;

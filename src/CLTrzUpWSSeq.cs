@@ -122,7 +122,7 @@ namespace Talnovan.LRP.Trz
 			SetWSSeqRsltSTS(wsseqs, wsseqitemsts, items);
 
 			// 更新が必要なものだけを返す
-			return wsseqs.Where(it => it.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.dbsUpdateNeed).ToArray();
+			return wsseqs.Where(it => it.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.UPDATED).ToArray();
 		}
 
 		/// <summary>
@@ -174,7 +174,7 @@ namespace Talnovan.LRP.Trz
 			SetWSSeqRsltSTS(wsseqs, wsseqitemsts, items);
 
 			// 更新が必要なものだけを返す
-			return wsseqs.Where(it => it.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.dbsUpdateNeed).ToArray();
+			return wsseqs.Where(it => it.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.UPDATED).ToArray();
 		}
 
 		/// <summary>
@@ -225,7 +225,7 @@ namespace Talnovan.LRP.Trz
 			{
 				// Only freshly retrieved rows are put into update mode; rows already in another
 				// state are edited as they are.
-				if (wsseq.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.dbsRetrieved)
+				if (wsseq.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.NO_CHANGE)
 				{
 					wsseq.BeginUpdate();
 				}
@@ -567,7 +567,7 @@ namespace Talnovan.LRP.Trz
 				}
 				// フィールドが変更されなかった場合はRollbackを呼んでおくこと
 				// （DBのRETRIEVEDはUPDATENEEDになるが、フィールド値は変更されないことがあるらしい）
-				if (wsseq.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.dbsUpdateNeed)
+				if (wsseq.GetCurrentDataState() == CLDataGLWSSeq.enDataBuffState.UPDATED)
 				{
 					if (wsseq.GetDiffFieldNames().Take(1).Count() == 0)
 					{

@@ -6,7 +6,6 @@ namespace Talnovan.LRP.Trz.BulkCopy
     using System.Collections.Generic;
     using Talnovan.LRP.Core;
     using Talnovan.LRP.BC;
-    using Talnovan.LRP.Trz.BulkUpdate ;
 
     /// <summary>
     /// 一括Insertユーティリティ クラスです。

@@ -8,7 +8,7 @@ namespace Talnovan.LRP.Trz.BulkCopy
     /// <summary>
     /// SqlBulkCopyで利用するユーティリティ
     /// </summary>
-    public static class CLTrzBulkCopyUtil
+    public static partial class CLTrzBulkCopyUtil
     {
         #region GLOnlErr
 

@@ -14,7 +14,7 @@ namespace Talnovan.LRP.Trz.BulkCopy
 	/// and the mapping methods must list the same column names, so add or remove a column in both
 	/// places.
 	/// </summary>
-	public static class CLTrzBulkCopyUtil
+	public static partial class CLTrzBulkCopyUtil
 	{
 		/// <summary>
 		/// Builds a report-log table that copies every field, including the update and creation

@@ -9,7 +9,7 @@ namespace Talnovan.LRP.Trz.BulkCopy
     /// <summary>
     /// テーブルデータ処理拡張クラス。
     /// </summary>
-    public static class CLTrzBulkCopyUtil
+    public static partial class CLTrzBulkCopyUtil
     {
 
         #region PFDatPatAct

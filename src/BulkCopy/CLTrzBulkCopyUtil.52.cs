@@ -11,7 +11,7 @@ namespace Talnovan.LRP.Trz.BulkCopy
     /// <summary>
     /// Bulk Copy用のユーティリティ
     /// </summary>
-    public static class CLTrzBulkCopyUtil
+    public static partial class CLTrzBulkCopyUtil
     {
 
 

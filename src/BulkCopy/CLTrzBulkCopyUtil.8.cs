@@ -19,64 +19,64 @@ namespace Talnovan.LRP.Trz.BulkCopy {
 
 			// カラムマッピング
 			bulkcopy.SetBulkCopyColumnMapping(new KeyValuePair<string, string>[] {
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AnaCD, CLDataGLMstAnaErrConv.AnaCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AnaSeq, CLDataGLMstAnaErrConv.AnaSeq),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.ItemCD, CLDataGLMstAnaErrConv.ItemCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.MstKindCD, CLDataGLMstAnaErrConv.MstKindCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Priority, CLDataGLMstAnaErrConv.Priority),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Can, CLDataGLMstAnaErrConv.Can),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Male, CLDataGLMstAnaErrConv.Male),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Female, CLDataGLMstAnaErrConv.Female),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.OtherSex, CLDataGLMstAnaErrConv.OtherSex),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Unisex, CLDataGLMstAnaErrConv.Unisex),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.SAge, CLDataGLMstAnaErrConv.SAge),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.EAge, CLDataGLMstAnaErrConv.EAge),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Dialy0, CLDataGLMstAnaErrConv.Dialy0),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Dialy1, CLDataGLMstAnaErrConv.Dialy1),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Dialy2, CLDataGLMstAnaErrConv.Dialy2),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Dialy3, CLDataGLMstAnaErrConv.Dialy3),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Ope0, CLDataGLMstAnaErrConv.Ope0),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Ope1, CLDataGLMstAnaErrConv.Ope1),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Ope2, CLDataGLMstAnaErrConv.Ope2),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Ope3, CLDataGLMstAnaErrConv.Ope3),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.InOut, CLDataGLMstAnaErrConv.InOut),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.FacilitiesCD, CLDataGLMstAnaErrConv.FacilitiesCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.DepTyp, CLDataGLMstAnaErrConv.DepTyp),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.DepCD, CLDataGLMstAnaErrConv.DepCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Timming, CLDataGLMstAnaErrConv.Timming),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.ChkTyp, CLDataGLMstAnaErrConv.ChkTyp),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AnaErrPos, CLDataGLMstAnaErrConv.AnaErrPos),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.SetTyp, CLDataGLMstAnaErrConv.SetTyp),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Stop, CLDataGLMstAnaErrConv.Stop),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Pat, CLDataGLMstAnaErrConv.Pat),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.QC, CLDataGLMstAnaErrConv.QC),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Quality, CLDataGLMstAnaErrConv.Quality),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.QualityL, CLDataGLMstAnaErrConv.QualityL),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.QualityH, CLDataGLMstAnaErrConv.QualityH),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.RsltConv, CLDataGLMstAnaErrConv.RsltConv),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AnaErrConv, CLDataGLMstAnaErrConv.AnaErrConv),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AddComCD1Conv, CLDataGLMstAnaErrConv.AddComCD1Conv),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AddComCD2Conv, CLDataGLMstAnaErrConv.AddComCD2Conv),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Rslt, CLDataGLMstAnaErrConv.Rslt),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.FloatCom, CLDataGLMstAnaErrConv.FloatCom),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.FloatRslt, CLDataGLMstAnaErrConv.FloatRslt),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.RsltCD, CLDataGLMstAnaErrConv.RsltCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AnaErr, CLDataGLMstAnaErrConv.AnaErr),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AddComCD1, CLDataGLMstAnaErrConv.AddComCD1),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.AddComCD2, CLDataGLMstAnaErrConv.AddComCD2),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.UnitFactorA, CLDataGLMstAnaErrConv.UnitFactorA),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.UnitFactorB, CLDataGLMstAnaErrConv.UnitFactorB),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.DstItemCD, CLDataGLMstAnaErrConv.DstItemCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.DstKindCD, CLDataGLMstAnaErrConv.DstKindCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.Description, CLDataGLMstAnaErrConv.Description),
-				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.ChkAnaFlg, CLDataGLMstAnaErrConv.ChkAnaFlg),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.UpSeq, CLDataGLMstAnaErrConv.UpSeq),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.UpDTTM, CLDataGLMstAnaErrConv.UpDTTM),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.UpPC, CLDataGLMstAnaErrConv.UpPC),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.UpStaff, CLDataGLMstAnaErrConv.UpStaff),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.MakeDTTM, CLDataGLMstAnaErrConv.MakeDTTM),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.MakePC, CLDataGLMstAnaErrConv.MakePC),
-				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.MakeStaff, CLDataGLMstAnaErrConv.MakeStaff),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AnaCD, CLDataGLMstAnaErrConv.c_Column_AnaCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AnaSeq, CLDataGLMstAnaErrConv.c_Column_AnaSeq),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_ItemCD, CLDataGLMstAnaErrConv.c_Column_ItemCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_MstKindCD, CLDataGLMstAnaErrConv.c_Column_MstKindCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Priority, CLDataGLMstAnaErrConv.c_Column_Priority),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Can, CLDataGLMstAnaErrConv.c_Column_Can),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Male, CLDataGLMstAnaErrConv.c_Column_Male),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Female, CLDataGLMstAnaErrConv.c_Column_Female),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_OtherSex, CLDataGLMstAnaErrConv.c_Column_OtherSex),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Unisex, CLDataGLMstAnaErrConv.c_Column_Unisex),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_SAge, CLDataGLMstAnaErrConv.c_Column_SAge),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_EAge, CLDataGLMstAnaErrConv.c_Column_EAge),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Dialy0, CLDataGLMstAnaErrConv.c_Column_Dialy0),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Dialy1, CLDataGLMstAnaErrConv.c_Column_Dialy1),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Dialy2, CLDataGLMstAnaErrConv.c_Column_Dialy2),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Dialy3, CLDataGLMstAnaErrConv.c_Column_Dialy3),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Ope0, CLDataGLMstAnaErrConv.c_Column_Ope0),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Ope1, CLDataGLMstAnaErrConv.c_Column_Ope1),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Ope2, CLDataGLMstAnaErrConv.c_Column_Ope2),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Ope3, CLDataGLMstAnaErrConv.c_Column_Ope3),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_InOut, CLDataGLMstAnaErrConv.c_Column_InOut),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_FacilitiesCD, CLDataGLMstAnaErrConv.c_Column_FacilitiesCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_DepTyp, CLDataGLMstAnaErrConv.c_Column_DepTyp),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_DepCD, CLDataGLMstAnaErrConv.c_Column_DepCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Timming, CLDataGLMstAnaErrConv.c_Column_Timming),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_ChkTyp, CLDataGLMstAnaErrConv.c_Column_ChkTyp),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AnaErrPos, CLDataGLMstAnaErrConv.c_Column_AnaErrPos),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_SetTyp, CLDataGLMstAnaErrConv.c_Column_SetTyp),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Stop, CLDataGLMstAnaErrConv.c_Column_Stop),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Pat, CLDataGLMstAnaErrConv.c_Column_Pat),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_QC, CLDataGLMstAnaErrConv.c_Column_QC),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Quality, CLDataGLMstAnaErrConv.c_Column_Quality),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_QualityL, CLDataGLMstAnaErrConv.c_Column_QualityL),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_QualityH, CLDataGLMstAnaErrConv.c_Column_QualityH),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_RsltConv, CLDataGLMstAnaErrConv.c_Column_RsltConv),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AnaErrConv, CLDataGLMstAnaErrConv.c_Column_AnaErrConv),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AddComCD1Conv, CLDataGLMstAnaErrConv.c_Column_AddComCD1Conv),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AddComCD2Conv, CLDataGLMstAnaErrConv.c_Column_AddComCD2Conv),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Rslt, CLDataGLMstAnaErrConv.c_Column_Rslt),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_FloatCom, CLDataGLMstAnaErrConv.c_Column_FloatCom),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_FloatRslt, CLDataGLMstAnaErrConv.c_Column_FloatRslt),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_RsltCD, CLDataGLMstAnaErrConv.c_Column_RsltCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AnaErr, CLDataGLMstAnaErrConv.c_Column_AnaErr),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AddComCD1, CLDataGLMstAnaErrConv.c_Column_AddComCD1),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_AddComCD2, CLDataGLMstAnaErrConv.c_Column_AddComCD2),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_UnitFactorA, CLDataGLMstAnaErrConv.c_Column_UnitFactorA),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_UnitFactorB, CLDataGLMstAnaErrConv.c_Column_UnitFactorB),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_DstItemCD, CLDataGLMstAnaErrConv.c_Column_DstItemCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_DstKindCD, CLDataGLMstAnaErrConv.c_Column_DstKindCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_Description, CLDataGLMstAnaErrConv.c_Column_Description),
+				new KeyValuePair<string,string>(CLDataGLMstAnaErrConv.c_Column_ChkAnaFlg, CLDataGLMstAnaErrConv.c_Column_ChkAnaFlg),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_UpSeq, CLDataGLMstAnaErrConv.c_Column_UpSeq),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_UpDTTM, CLDataGLMstAnaErrConv.c_Column_UpDTTM),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_UpPC, CLDataGLMstAnaErrConv.c_Column_UpPC),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_UpStaff, CLDataGLMstAnaErrConv.c_Column_UpStaff),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_MakeDTTM, CLDataGLMstAnaErrConv.c_Column_MakeDTTM),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_MakePC, CLDataGLMstAnaErrConv.c_Column_MakePC),
+				new KeyValuePair<string, string>(CLDataGLMstAnaErrConv.c_Column_MakeStaff, CLDataGLMstAnaErrConv.c_Column_MakeStaff),
 			});																		   
 		}
 
@@ -90,34 +90,34 @@ namespace Talnovan.LRP.Trz.BulkCopy {
 			DataTable dtbl = new DataTable(CLDataGLMstAnaItem.TABLE_NAME);
 
 			// カラム作成
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANACD_MAXLENGTH }); // 分析項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANACD_MAXLENGTH }); // 分析項目コード
 			// AnaSeq and the key columns around it (AnaCD, ItemCD, MstKindCD) have AllowDBNull =
 			// false. A row whose value here is null makes Rows.Add throw, and the rows added
 			// before it stay in the table.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANASEQ_MAXLENGTH }); // 分析番号
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ITEMCD_MAXLENGTH }); // 項目コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANASEQ_MAXLENGTH }); // 分析番号
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ITEMCD_MAXLENGTH }); // 項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
 			// Can and every column after it accept null. A null field is stored as DBNull and
 			// reaches the database as NULL.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_CAN_MAXLENGTH }); // 缶
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_CAN_MAXLENGTH }); // 缶
 			// Seq carries no MaxLength because it is typed int. The value given for it must
 			// convert to int, or Rows.Add throws.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.Seq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // オーダシーケンス
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.SndID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_SNDID_MAXLENGTH }); // 送信装置ID
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.RcvID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_RCVID_MAXLENGTH }); // 受信装置ID
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UserID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_USERID_MAXLENGTH }); // ユーザID
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.DataTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_DATATYP_MAXLENGTH }); // データ種別
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.QualityConv, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_QUALITYCONV_MAXLENGTH }); // 精度（自動変換）
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_Seq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // オーダシーケンス
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_SndID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_SNDID_MAXLENGTH }); // 送信装置ID
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_RcvID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_RCVID_MAXLENGTH }); // 受信装置ID
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UserID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_USERID_MAXLENGTH }); // ユーザID
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_DataTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_DATATYP_MAXLENGTH }); // データ種別
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_QualityConv, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_QUALITYCONV_MAXLENGTH }); // 精度（自動変換）
 			// From here on come the audit columns: update counter, update date, device and staff,
 			// then creation date, device and staff. The overload taking updttm, uppc and upstaff
 			// fills these itself and ignores the values held on the items.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
 
 			// データ作成 //
 			CLDataGLMstAnaItem fixdatabuff;
@@ -147,33 +147,33 @@ namespace Talnovan.LRP.Trz.BulkCopy {
 			DataTable dtbl = new DataTable(CLDataGLMstAnaItem.TABLE_NAME);
 			
 			// カラム作成
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANACD_MAXLENGTH }); // 分析項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANACD_MAXLENGTH }); // 分析項目コード
 			// The schema here must stay identical to the one in the overload without stamps,
 			// column for column. Both feed the same mapping in
 			// SetBulkCopyColumnMappingForGLMstAnaItem, which maps by name.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANASEQ_MAXLENGTH }); // 分析番号
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ITEMCD_MAXLENGTH }); // 項目コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_CAN_MAXLENGTH }); // 缶
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ANASEQ_MAXLENGTH }); // 分析番号
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_ITEMCD_MAXLENGTH }); // 項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_CAN_MAXLENGTH }); // 缶
 			// Rows.Add matches values to columns by position. Inserting or moving a column here
 			// means changing the object array in the loop the same way.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.Seq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // オーダシーケンス
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.SndID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_SNDID_MAXLENGTH }); // 送信装置ID
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.RcvID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_RCVID_MAXLENGTH }); // 受信装置ID
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UserID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_USERID_MAXLENGTH }); // ユーザID
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.DataTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_DATATYP_MAXLENGTH }); // データ種別
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.QualityConv, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_QUALITYCONV_MAXLENGTH }); // 精度（自動変換）
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_Seq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // オーダシーケンス
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_SndID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_SNDID_MAXLENGTH }); // 送信装置ID
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_RcvID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_RCVID_MAXLENGTH }); // 受信装置ID
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UserID, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_USERID_MAXLENGTH }); // ユーザID
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_DataTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_DATATYP_MAXLENGTH }); // データ種別
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_QualityConv, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaItem.enStrFieldMaxLength.CL_GLMSTANAITEM_QUALITYCONV_MAXLENGTH }); // 精度（自動変換）
 			// UpSeq is always written as 0 in this overload, so every row loaded through it starts
 			// its update counter at zero.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
 			// The Make* columns get the same updttm, uppc and upstaff as the Up* columns. A row
 			// loaded this way shows identical creation and update stamps.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaItem.c_Column_MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
 			
 			// データ作成 //
 			CLDataGLMstAnaItem fixdatabuff;
@@ -211,24 +211,24 @@ namespace Talnovan.LRP.Trz.BulkCopy {
 
 			// カラムマッピング
 			bulkcopy.SetBulkCopyColumnMapping(new KeyValuePair<string, string>[] {
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.AnaCD, CLDataGLMstAnaItem.AnaCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.AnaSeq, CLDataGLMstAnaItem.AnaSeq),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.ItemCD, CLDataGLMstAnaItem.ItemCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.MstKindCD, CLDataGLMstAnaItem.MstKindCD),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.Can, CLDataGLMstAnaItem.Can),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.Seq, CLDataGLMstAnaItem.Seq),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.SndID, CLDataGLMstAnaItem.SndID),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.RcvID, CLDataGLMstAnaItem.RcvID),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.UserID, CLDataGLMstAnaItem.UserID),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.DataTyp, CLDataGLMstAnaItem.DataTyp),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.QualityConv, CLDataGLMstAnaItem.QualityConv),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.UpSeq, CLDataGLMstAnaItem.UpSeq),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.UpDTTM, CLDataGLMstAnaItem.UpDTTM),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.UpPC, CLDataGLMstAnaItem.UpPC),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.UpStaff, CLDataGLMstAnaItem.UpStaff),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.MakeDTTM, CLDataGLMstAnaItem.MakeDTTM),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.MakePC, CLDataGLMstAnaItem.MakePC),
-				new KeyValuePair<string,string>(CLDataGLMstAnaItem.MakeStaff, CLDataGLMstAnaItem.MakeStaff)
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_AnaCD, CLDataGLMstAnaItem.c_Column_AnaCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_AnaSeq, CLDataGLMstAnaItem.c_Column_AnaSeq),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_ItemCD, CLDataGLMstAnaItem.c_Column_ItemCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_MstKindCD, CLDataGLMstAnaItem.c_Column_MstKindCD),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_Can, CLDataGLMstAnaItem.c_Column_Can),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_Seq, CLDataGLMstAnaItem.c_Column_Seq),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_SndID, CLDataGLMstAnaItem.c_Column_SndID),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_RcvID, CLDataGLMstAnaItem.c_Column_RcvID),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_UserID, CLDataGLMstAnaItem.c_Column_UserID),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_DataTyp, CLDataGLMstAnaItem.c_Column_DataTyp),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_QualityConv, CLDataGLMstAnaItem.c_Column_QualityConv),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_UpSeq, CLDataGLMstAnaItem.c_Column_UpSeq),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_UpDTTM, CLDataGLMstAnaItem.c_Column_UpDTTM),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_UpPC, CLDataGLMstAnaItem.c_Column_UpPC),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_UpStaff, CLDataGLMstAnaItem.c_Column_UpStaff),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_MakeDTTM, CLDataGLMstAnaItem.c_Column_MakeDTTM),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_MakePC, CLDataGLMstAnaItem.c_Column_MakePC),
+				new KeyValuePair<string,string>(CLDataGLMstAnaItem.c_Column_MakeStaff, CLDataGLMstAnaItem.c_Column_MakeStaff)
 			});
 		}
 
@@ -242,59 +242,59 @@ namespace Talnovan.LRP.Trz.BulkCopy {
 			DataTable dtbl = new DataTable(CLDataGLMstAnaOdrConv.TABLE_NAME);
 			
 			// カラム作成
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANACD_MAXLENGTH }); // 分析項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANACD_MAXLENGTH }); // 分析項目コード
 			// MaxLength on each string column is enforced by DataTable: a longer value makes
 			// Rows.Add throw. The trimming in the loop is what keeps over-long master text from
 			// failing the load.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANASEQ_MAXLENGTH }); // 分析番号
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ITEMCD_MAXLENGTH }); // 項目コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANASEQ_MAXLENGTH }); // 分析番号
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ITEMCD_MAXLENGTH }); // 項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
 			// Priority is an int and, unlike the other non-key columns, does not accept null. An
 			// item whose Priority cannot supply a value fails at Rows.Add.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Priority, typeof(int)) { AllowDBNull = false, AutoIncrement = false }); // 報告優先度
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CAN_MAXLENGTH }); // 缶
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Male, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MALE_MAXLENGTH }); // 男
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Female, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FEMALE_MAXLENGTH }); // 女
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.OtherSex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OTHERSEX_MAXLENGTH }); // その他
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Unisex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_UNISEX_MAXLENGTH }); // Unisex
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.SAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_SAGE_MAXLENGTH }); // 年齢下限
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.EAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_EAGE_MAXLENGTH }); // 年齢上限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Priority, typeof(int)) { AllowDBNull = false, AutoIncrement = false }); // 報告優先度
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CAN_MAXLENGTH }); // 缶
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Male, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MALE_MAXLENGTH }); // 男
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Female, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FEMALE_MAXLENGTH }); // 女
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_OtherSex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OTHERSEX_MAXLENGTH }); // その他
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Unisex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_UNISEX_MAXLENGTH }); // Unisex
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_SAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_SAGE_MAXLENGTH }); // 年齢下限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_EAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_EAGE_MAXLENGTH }); // 年齢上限
 			// Dialy0 through Dialy3 and Ope0 through Ope3 are stored as separate string columns.
 			// Each has its own maximum length, so each is trimmed on its own.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY0_MAXLENGTH }); // 0.透
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY1_MAXLENGTH }); // 1.希釈
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY2_MAXLENGTH }); // 2.濃縮
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY3_MAXLENGTH }); // 3.結核菌
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE0_MAXLENGTH }); // 0.操作不可
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE1_MAXLENGTH }); // 1.手動
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE2_MAXLENGTH }); // 2.自動
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE3_MAXLENGTH }); // 3.輸液ポンプ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.InOut, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_INOUT_MAXLENGTH }); // 内外管理
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.FacilitiesCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FACILITIESCD_MAXLENGTH }); // 院内保管場所コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.DepTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPTYP_MAXLENGTH }); // 出力区分
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.DepCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPCD_MAXLENGTH }); // 出力ポッドコード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.ChkTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CHKTYP_MAXLENGTH }); // チェック種別
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY0_MAXLENGTH }); // 0.透
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY1_MAXLENGTH }); // 1.希釈
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY2_MAXLENGTH }); // 2.濃縮
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY3_MAXLENGTH }); // 3.結核菌
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE0_MAXLENGTH }); // 0.操作不可
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE1_MAXLENGTH }); // 1.手動
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE2_MAXLENGTH }); // 2.自動
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE3_MAXLENGTH }); // 3.輸液ポンプ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_InOut, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_INOUT_MAXLENGTH }); // 内外管理
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_FacilitiesCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FACILITIESCD_MAXLENGTH }); // 院内保管場所コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_DepTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPTYP_MAXLENGTH }); // 出力区分
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_DepCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPCD_MAXLENGTH }); // 出力ポッドコード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_ChkTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CHKTYP_MAXLENGTH }); // チェック種別
 			// QuantityL and QuantityH are decimal columns with no length limit. Their values must
 			// convert to decimal, and null becomes DBNull.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.QuantityL, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 下限
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.QuantityH, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 上限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_QuantityL, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 下限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_QuantityH, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 上限
 			// RsltCD is an int column, placed among the string columns. Its position must still
 			// match the object array in the loop.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.RsltCD, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 結果コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AddComCD1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD1_MAXLENGTH }); // 付加情報コード1
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AddComCD2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD2_MAXLENGTH }); // 付加情報コード2
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_RsltCD, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 結果コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AddComCD1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD1_MAXLENGTH }); // 付加情報コード1
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AddComCD2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD2_MAXLENGTH }); // 付加情報コード2
 			// OnlDil is the last column of master data. Everything after it is audit data, which
 			// the stamped overload replaces.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.OnlDil, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ONLDIL_MAXLENGTH }); // 希釈倍率
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_OnlDil, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ONLDIL_MAXLENGTH }); // 希釈倍率
 			// The audit columns follow the same layout as the analysis item table, so both tables
 			// take the same stamping rule.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
 			
 			// データ作成 //
 			CLDataGLMstAnaOdrConv fixdatabuff;
@@ -324,53 +324,53 @@ namespace Talnovan.LRP.Trz.BulkCopy {
 			DataTable dtbl = new DataTable(CLDataGLMstAnaOdrConv.TABLE_NAME);
 			
 			// カラム作成
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANACD_MAXLENGTH }); // 分析項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AnaCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANACD_MAXLENGTH }); // 分析項目コード
 			// This schema must stay column for column the same as the overload without stamps.
 			// Both are loaded through the same name-based mapping for this table.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANASEQ_MAXLENGTH }); // 分析番号
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ITEMCD_MAXLENGTH }); // 項目コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AnaSeq, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ANASEQ_MAXLENGTH }); // 分析番号
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_ItemCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ITEMCD_MAXLENGTH }); // 項目コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MstKindCD, typeof(string)) { AllowDBNull = false, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MSTKINDCD_MAXLENGTH }); // マスタ種別コード
 			// Priority does not accept null here either. Callers must supply a value for every
 			// item, stamped or not.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Priority, typeof(int)) { AllowDBNull = false, AutoIncrement = false }); // 報告優先度
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CAN_MAXLENGTH }); // 缶
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Male, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MALE_MAXLENGTH }); // 男
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Female, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FEMALE_MAXLENGTH }); // 女
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.OtherSex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OTHERSEX_MAXLENGTH }); // その他
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Unisex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_UNISEX_MAXLENGTH }); // Unisex
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.SAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_SAGE_MAXLENGTH }); // 年齢下限
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.EAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_EAGE_MAXLENGTH }); // 年齢上限
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY0_MAXLENGTH }); // 0.透
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY1_MAXLENGTH }); // 1.希釈
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY2_MAXLENGTH }); // 2.濃縮
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Dialy3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY3_MAXLENGTH }); // 3.結核菌
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE0_MAXLENGTH }); // 0.操作不可
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE1_MAXLENGTH }); // 1.手動
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE2_MAXLENGTH }); // 2.自動
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.Ope3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE3_MAXLENGTH }); // 3.輸液ポンプ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.InOut, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_INOUT_MAXLENGTH }); // 内外管理
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.FacilitiesCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FACILITIESCD_MAXLENGTH }); // 院内保管場所コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.DepTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPTYP_MAXLENGTH }); // 出力区分
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.DepCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPCD_MAXLENGTH }); // 出力ポッドコード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.ChkTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CHKTYP_MAXLENGTH }); // チェック種別
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Priority, typeof(int)) { AllowDBNull = false, AutoIncrement = false }); // 報告優先度
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Can, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CAN_MAXLENGTH }); // 缶
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Male, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_MALE_MAXLENGTH }); // 男
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Female, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FEMALE_MAXLENGTH }); // 女
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_OtherSex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OTHERSEX_MAXLENGTH }); // その他
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Unisex, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_UNISEX_MAXLENGTH }); // Unisex
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_SAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_SAGE_MAXLENGTH }); // 年齢下限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_EAge, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_EAGE_MAXLENGTH }); // 年齢上限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY0_MAXLENGTH }); // 0.透
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY1_MAXLENGTH }); // 1.希釈
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY2_MAXLENGTH }); // 2.濃縮
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Dialy3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DIALY3_MAXLENGTH }); // 3.結核菌
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope0, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE0_MAXLENGTH }); // 0.操作不可
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE1_MAXLENGTH }); // 1.手動
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE2_MAXLENGTH }); // 2.自動
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_Ope3, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_OPE3_MAXLENGTH }); // 3.輸液ポンプ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_InOut, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_INOUT_MAXLENGTH }); // 内外管理
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_FacilitiesCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_FACILITIESCD_MAXLENGTH }); // 院内保管場所コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_DepTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPTYP_MAXLENGTH }); // 出力区分
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_DepCD, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_DEPCD_MAXLENGTH }); // 出力ポッドコード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_ChkTyp, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_CHKTYP_MAXLENGTH }); // チェック種別
 			// The decimal bounds keep the item's own values. Only the audit columns below are
 			// replaced in this overload.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.QuantityL, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 下限
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.QuantityH, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 上限
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.RsltCD, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 結果コード
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AddComCD1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD1_MAXLENGTH }); // 付加情報コード1
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.AddComCD2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD2_MAXLENGTH }); // 付加情報コード2
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.OnlDil, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ONLDIL_MAXLENGTH }); // 希釈倍率
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_QuantityL, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 下限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_QuantityH, typeof(decimal)) { AllowDBNull = true, AutoIncrement = false }); // 上限
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_RsltCD, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 結果コード
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AddComCD1, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD1_MAXLENGTH }); // 付加情報コード1
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_AddComCD2, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ADDCOMCD2_MAXLENGTH }); // 付加情報コード2
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_OnlDil, typeof(string)) { AllowDBNull = true, AutoIncrement = false, MaxLength = (int)CLDataGLMstAnaOdrConv.enStrFieldMaxLength.CL_GLMSTANAODRCONV_ONLDIL_MAXLENGTH }); // 希釈倍率
 			// UpSeq is written as the constant 0 for every row, whatever the item holds.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpSeq, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新カウンタ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 更新日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpPC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_UpStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 更新スタッフ
 			// The Make* columns repeat updttm, uppc and upstaff, so creation and update stamps are
 			// equal on every row of the call.
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
-			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MakeDTTM, typeof(DateTime)) { AllowDBNull = true, AutoIncrement = false }); // 作成日時
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MakePC, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成機器
+			dtbl.Columns.Add(new DataColumn(CLDataGLMstAnaOdrConv.c_Column_MakeStaff, typeof(int)) { AllowDBNull = true, AutoIncrement = false }); // 作成スタッフ
 			
 			// データ作成 //
 			CLDataGLMstAnaOdrConv fixdatabuff;

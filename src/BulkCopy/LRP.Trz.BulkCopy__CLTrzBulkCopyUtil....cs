@@ -13,7 +13,7 @@ namespace Talnovan.LRP.Trz.BulkCopy
     /// with the caller's values, and a matching method sets the destination table and column
     /// mappings for that table.
     /// </summary>
-    public static class CLTrzBulkCopyUtil
+    public static partial class CLTrzBulkCopyUtil
     {
         #region インポートデータトリム＆変換関数
             /// <summary>

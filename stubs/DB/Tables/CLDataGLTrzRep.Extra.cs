@@ -1,0 +1,19 @@
+// Stand-in for the LRP DB library's report record: XML, the text kept gzip-compressed in XMLImage.
+namespace Talnovan.LRP.DB
+{
+    public partial class CLDataGLTrzRep
+    {
+        public const string c_Column_XML = "XML";
+
+        /// <summary>Report XML; a row read from the database answers the text of XMLImage.</summary>
+        public string XML
+        {
+            get
+            {
+                string s = DataBuffBase.GetStrValue("XML");
+                return s != null ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("XMLImage"));
+            }
+            set { DataBuffBase.SetFieldValue("XML", value); }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+// Stand-in for the LRP DB library's record of table GLWSOnlSeq (generated from the columns src/ uses).
+using System;
+
+namespace Talnovan.LRP.DB
+{
+    public partial class CLDataGLWSOnlSeq : CLDataBuffBase
+    {
+        public const string TABLE_NAME = "GLWSOnlSeq";
+        public const string c_TableName = TABLE_NAME;
+
+        public const string c_Column_RID = "RID";
+        public const string c_Column_OnlSeq = "OnlSeq";
+        public const string c_Column_UpSeq = "UpSeq";
+        public const string c_Column_UpDTTM = "UpDTTM";
+        public const string c_Column_UpPC = "UpPC";
+        public const string c_Column_UpStaff = "UpStaff";
+        public const string c_Column_MakeDTTM = "MakeDTTM";
+        public const string c_Column_MakePC = "MakePC";
+        public const string c_Column_MakeStaff = "MakeStaff";
+
+        public CLDataGLWSOnlSeq() : base() { }
+        public CLDataGLWSOnlSeq(CLDataCommonBuff databuff) : base(databuff) { }
+
+        public override string GetTableName() { return TABLE_NAME; }
+        public override string[] GetTablePKFieldNames() { return new string[] { "RID" }; }
+
+        public long RID { get { return DataBuffBase.GetLongValue("RID"); } set { DataBuffBase.SetFieldValue("RID", value); } }
+        public int OnlSeq { get { return DataBuffBase.GetIntValue("OnlSeq"); } set { DataBuffBase.SetFieldValue("OnlSeq", value); } }
+        public int UpSeq { get { return DataBuffBase.GetIntValue("UpSeq"); } set { DataBuffBase.SetFieldValue("UpSeq", value); } }
+        public DateTime UpDTTM { get { return DataBuffBase.GetDateTimeValue("UpDTTM"); } set { DataBuffBase.SetFieldValue("UpDTTM", value); } }
+        public int UpPC { get { return DataBuffBase.GetIntValue("UpPC"); } set { DataBuffBase.SetFieldValue("UpPC", value); } }
+        public int UpStaff { get { return DataBuffBase.GetIntValue("UpStaff"); } set { DataBuffBase.SetFieldValue("UpStaff", value); } }
+        public DateTime MakeDTTM { get { return DataBuffBase.GetDateTimeValue("MakeDTTM"); } set { DataBuffBase.SetFieldValue("MakeDTTM", value); } }
+        public int MakePC { get { return DataBuffBase.GetIntValue("MakePC"); } set { DataBuffBase.SetFieldValue("MakePC", value); } }
+        public int MakeStaff { get { return DataBuffBase.GetIntValue("MakeStaff"); } set { DataBuffBase.SetFieldValue("MakeStaff", value); } }
+    }
+
+    public partial class CLTableGLWSOnlSeq : CLTableBase<CLDataGLWSOnlSeq>
+    {
+        public CLTableGLWSOnlSeq() : base() { }
+        public CLTableGLWSOnlSeq(CLAPFDB apfdb) : base(apfdb) { }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Xml.Linq;
+using Talnovan.LRP.Core;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Talnovan.LRP.Trz.Tests
+{
+    /// <summary>
+    /// Each test gets its own folder: the example's settings with a new database file and image folder.
+    /// </summary>
+    public sealed class TrzTestEnv : IDisposable
+    {
+        public string Folder { get; }
+
+        public TrzTestEnv(params (string key, string value)[] config)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "trz-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            XDocument doc = XDocument.Load(Path.Combine(RepoRoot(), "example", "trz.settings.xml"));
+            doc.Root.Element("SchemaFile").Value = Path.Combine(RepoRoot(), "db", "schema.sql");
+            foreach (var (key, value) in config)
+            {
+                foreach (XElement e in doc.Root.Element("Config").Elements("Key"))
+                    if ((string)e.Attribute("name") == key)
+                        e.Value = value;
+            }
+            string settings = Path.Combine(Folder, "trz.settings.xml");
+            doc.Save(settings);
+            CLAPF.Initialize(settings);
+        }
+
+        public static string Sample(string name)
+        {
+            return File.ReadAllText(Path.Combine(RepoRoot(), "example", "samples", name));
+        }
+
+        private static string RepoRoot([CallerFilePath] string file = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "..", ".."));
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+}
