@@ -21,8 +21,8 @@ namespace Talnovan.LRP.Trz {
     partial class CLTrzUpAnyTblUtil
     {
         /// <summary>
-        /// Each table below is keyed by table name; nothing here fills them, so a lookup for a name
-        /// with no entry throws KeyNotFoundException unless callers use TryGetValue.
+        /// Each table below is keyed by table name and filled by the static constructor; a lookup for
+        /// a name with no entry throws KeyNotFoundException unless callers use TryGetValue.
         /// </summary>
         internal static Dictionary<string, Func<CLStbXmlElement, CLDataBuffBase>> s_ParseXmlToCLData;
         internal static Dictionary<string, Action<CLStbXmlElement, string, CLDataBuffBase>> s_WriteAnyTblJnlXml;
