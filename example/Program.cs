@@ -34,14 +34,23 @@ internal static class Program
             case "run":
                 var ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = args[1], InData = File.ReadAllText(args[2]) });
                 Console.WriteLine(ret.ToXmlString());
+                Console.Error.WriteLine("JnlUpSeq " + ret.JnlUpSeq);
                 return ret.Error.IsOK ? 0 : 1;
             case "undo":
             case "redo":
                 CLDataJnl[] jnls = args.Skip(1).Select(ReadJnl).ToArray();
-                if (args[0] == "undo")
-                    new CLTrzJnlToUndoUpMstUtil().UndoUpMstJnl(jnls);
-                else
-                    new CLTrzJnlToUndoUpMstUtil().ReRegistUpMstJnl(jnls);
+                try
+                {
+                    if (args[0] == "undo")
+                        new CLTrzJnlToUndoUpMstUtil().UndoUpMstJnl(jnls);
+                    else
+                        new CLTrzJnlToUndoUpMstUtil().ReRegistUpMstJnl(jnls);
+                }
+                catch (CLError e)
+                {
+                    Console.WriteLine(e.ErrCode + ": " + e.Message);
+                    return 1;
+                }
                 Console.WriteLine(args[0] + ": " + jnls.Length + " journal row(s)");
                 return 0;
             case "write":

@@ -252,7 +252,7 @@ namespace Talnovan.LRP.Trz
                 {
                     errorlist.Add(new CLTrzRecordKey(it), it);
                 }
-                // Each loaded sequence is reported as 0 for insert, 1 for update, 3 for
+                // Each loaded or new sequence is reported as 0 for insert, 1 for update, 3 for
                 // DispArea/DispTYP error and 4 for delete, checked in that order. Sequences that
                 // match none of these are dropped from the result.
                 prmret.WS_INF = m_allwsseqList.Select(it =>
@@ -600,7 +600,7 @@ namespace Talnovan.LRP.Trz
                         return false;
                     }
 
-                    if (it.RcptSTS == "0" && it.RcptSTS == "1")
+                    if (it.RcptSTS == "0" || it.RcptSTS == "1")
                     {
                         //受付中、未受付
                         return false;
@@ -946,6 +946,7 @@ namespace Talnovan.LRP.Trz
 
                 //-->COM-TRZ-CMD-0001:ＷＳ情報作成受信処理共通 ＢＲ１１（作業区進捗項目数作成）
                 prm.TblDetails.AddTblInfCore("0", wsSeqItem);       //insert
+                m_allwsseqList.Add(wsSeqItem);                      //新規分も返却する
 
                 // Item-status rows are created only for workstations given explicitly, not for
                 // master-derived targets (WSTGT "1").

@@ -226,7 +226,7 @@ namespace Talnovan.LRP.Trz
                 if (PRM.IsExistsNode(@"PPID"))
                     m_DatPatPrm.PPID = CLStbCnv.StrToLong(PRM.GetSingleChildNodeByName(@"PPID").Value);
                 if (PRM.IsExistsNode(@"PPIDSeq"))
-                    m_DatPatPrm.PPIDSeq = CLStbCnv.StrToByte(PRM.GetSingleChildNodeByName(@"PPIDSeq").Value);
+                    m_DatPatPrm.PPIDSeq = CLStbCnv.StrToInt(PRM.GetSingleChildNodeByName(@"PPIDSeq").Value);
             }
 
             if (xdoc.RootElement.IsExistsNode(@"DATPAT_INF"))

@@ -9,6 +9,7 @@
 //   - SCOPE_IDENTITY(), @@IDENTITY                   -> last_insert_rowid()
 //   - ISNULL(                                        -> IFNULL(
 //   - DELETE table WHERE ..                          -> DELETE FROM table WHERE ..
+//   - INSERT table (..) ..                           -> INSERT INTO table (..) ..
 //   - INSERT INTO t (..) (SELECT ..)                 -> INSERT INTO t (..) SELECT ..
 // Left as they are (SQLite reads them): [bracketed] names, @name parameters, CASE WHEN, aliases without AS,
 // several statements separated by ';'.
@@ -31,6 +32,7 @@ namespace Talnovan.LRP.DB
         private static readonly Regex s_Identity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", RegexOptions.IgnoreCase);
         private static readonly Regex s_IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex s_Delete = new Regex(@"\bDELETE\s+(?!FROM\b)(?=[\[\w])", RegexOptions.IgnoreCase);
+        private static readonly Regex s_Insert = new Regex(@"\bINSERT\s+(?!INTO\b)(?=[\[\w])", RegexOptions.IgnoreCase);
         private static readonly Regex s_InsertSelect = new Regex(@"\bINSERT\s+INTO\s+[\w\[\]\.]+\s*(?:\([^()]*\)\s*)?\(\s*(?=SELECT\b)", RegexOptions.IgnoreCase);
         private static readonly Regex s_Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*(?:\(\s*([^()\s]+)\s*\)|(\d+|@\w+))\s*", RegexOptions.IgnoreCase);
         private static readonly Regex s_Literal = new Regex(LitStart + @"(\d+)" + LitEnd);
@@ -74,6 +76,7 @@ namespace Talnovan.LRP.DB
             s = s_Identity.Replace(s, "last_insert_rowid()");
             s = s_IsNull.Replace(s, "IFNULL(");
             s = s_Delete.Replace(s, "DELETE FROM ");
+            s = s_Insert.Replace(s, "INSERT INTO ");
             s = UnwrapInsertSelect(s);
             s = TopToLimit(s);
 

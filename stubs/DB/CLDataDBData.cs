@@ -9,7 +9,7 @@ namespace Talnovan.LRP.DB
 {
     /// <summary>
     /// Runs SQL on CLAPFDB's connection, inside its open transaction. The T-SQL given is translated first
-    /// (CLDBSqlDialect). ExecuteReader answers the rows (null on failure, see GetLastError); Execute answers
+    /// (CLDBSqlDialect). ExecuteReader answers the rows (null on failure, see GetLastError; no row: the no-data error); Execute answers
     /// CL_OK, the no-data error (DB_NO_DATA, accepted by IsOKorNoData) when no row was touched, or the error.
     /// </summary>
     public class CLTableCommonReader : IDisposable
@@ -72,7 +72,7 @@ namespace Talnovan.LRP.DB
                         }
                     } while (reader.NextResult());
                 }
-                m_LastError = CLError.CL_OK;
+                m_LastError = rows.Count > 0 ? CLError.CL_OK : new CLError(CLError.ERRORCODE.DB_NO_DATA, CLError.ERRORTYPE.DATABASE, "No row found. SQL: " + sql);
                 return rows.ToArray();
             }
             catch (Exception ex)

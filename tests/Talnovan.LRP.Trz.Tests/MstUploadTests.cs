@@ -1,3 +1,4 @@
+using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
 
@@ -5,21 +6,86 @@ namespace Talnovan.LRP.Trz.Tests
 {
     public class MstUploadTests
     {
+        private static CLTrzReturnPrm Run801(string xml)
+        {
+            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "801", InData = xml });
+        }
+
+        private static CLDataGLMstContGr[] ContGrRows()
+        {
+            using (var tbl = new CLTableGLMstContGr())
+                return tbl.ExecuteReader("SELECT * FROM GLMstContGr", null);
+        }
+
         [Fact]
         public void Run801_InsertsMasterRecordAndWritesJournal()
         {
             using (new TrzTestEnv())
             {
-                CLTrzReturnPrm ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "801", InData = TrzTestEnv.Sample("801.xml") });
+                CLTrzReturnPrm ret = Run801(TrzTestEnv.Sample("801.xml"));
 
                 Assert.True(ret.Error.IsOK, ret.Error.Message);
-                using (var tbl = new CLTableGLMstContGr())
-                {
-                    CLDataGLMstContGr[] recs = tbl.ExecuteReader("SELECT * FROM GLMstContGr", null);
-                    Assert.Equal("Blood tubes", Assert.Single(recs).ContGrNM);
-                }
+                Assert.Equal("Blood tubes", Assert.Single(ContGrRows()).ContGrNM);
                 using (var jnl = new CLTableJnl())
                     Assert.Equal("801", Assert.Single(jnl.ExecuteReader("SELECT * FROM Jnl", null)).CmdTyp);
+            }
+        }
+
+        [Fact]
+        public void Run801_RefusesWholeRequestWithDataTable()
+        {
+            using (new TrzTestEnv())
+            {
+                // the master record of 801.xml, then a record of a data table in the same request
+                string xml = TrzTestEnv.Sample("801.xml").Replace("</TblDetails>",
+                    "<TblInf><TGT_TBL>GLDatCom</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD><RID>1</RID></NEW_RECORD></TblInf></TblDetails>");
+
+                CLTrzReturnPrm ret = Run801(xml);
+
+                Assert.Equal(CLError.ERRORCODE.DEFAULT_ERR, ret.Error.ErrCode);
+                Assert.Empty(ContGrRows());
+                using (var tbl = new CLTableGLDatCom())
+                    Assert.Empty(tbl.ExecuteReader("SELECT * FROM GLDatCom", null));
+            }
+        }
+
+        [Fact]
+        public void Run801_StaleUpdateAnswersUpSeqErrorAndKeepsRow()
+        {
+            using (new TrzTestEnv())
+            {
+                Assert.True(Run801(TrzTestEnv.Sample("801.xml")).Error.IsOK);
+                Assert.True(Run801(TrzTestEnv.Sample("801-update.xml")).Error.IsOK);
+                CLDataGLMstContGr row = Assert.Single(ContGrRows());
+                Assert.Equal("Urine cups", row.ContGrNM);
+                Assert.Equal(1, row.UpSeq);
+
+                // the same update again still carries UpSeq 0: the row was updated since
+                string stale = TrzTestEnv.Sample("801-update.xml").Replace("Urine cups", "Stale");
+                CLTrzReturnPrm ret = Run801(stale);
+
+                Assert.Equal(CLError.ERRORCODE.UPSEQ_ERROR, ret.Error.ErrCode);
+                Assert.Equal("Urine cups", Assert.Single(ContGrRows()).ContGrNM);
+                using (var jnl = new CLTableJnl())
+                    Assert.Equal("8", jnl.ExecuteReader("SELECT * FROM Jnl ORDER BY JnlUpSeq DESC", null)[0].Status);
+            }
+        }
+
+        [Fact]
+        public void Run801_OfWorkSheetMasterReloadsWorkSheetCache()
+        {
+            using (new TrzTestEnv())
+            {
+                CLTrzMstWSCacheUtil before = CLTrzMstWSCacheUtil.Instance;
+                Assert.Null(before.GetMstWS("W1"));
+
+                CLTrzReturnPrm ret = Run801("<ROOT><TblDetails><TblInf><TGT_TBL>GLMstWS</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD>"
+                    + "<WSCD>W1</WSCD><Can>0</Can><WSNM>Chemistry</WSNM><UpSeq>0</UpSeq></NEW_RECORD></TblInf></TblDetails></ROOT>");
+
+                Assert.True(ret.Error.IsOK, ret.Error.Message);
+                CLTrzMstWSCacheUtil after = CLTrzMstWSCacheUtil.Instance;
+                Assert.NotSame(before, after);
+                Assert.Equal("Chemistry", after.GetMstWS("W1").WSNM);
             }
         }
     }

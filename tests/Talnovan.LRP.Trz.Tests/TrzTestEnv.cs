@@ -31,6 +31,8 @@ namespace Talnovan.LRP.Trz.Tests
             string settings = Path.Combine(Folder, "trz.settings.xml");
             doc.Save(settings);
             CLAPF.Initialize(settings);
+            // the work-sheet master cache lives as long as the process: drop the previous test's
+            CLTrzMstWSCacheUtil.ResetInstance();
         }
 
         public static string Sample(string name)

@@ -1,0 +1,126 @@
+using System;
+using Talnovan.LRP.Core;
+using Talnovan.LRP.DB;
+using Xunit;
+
+namespace Talnovan.LRP.Trz.Tests
+{
+    public class WorkSheetTests
+    {
+        private static CLTrzReturnPrm Run(string cmdTyp, string xml)
+        {
+            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = xml });
+        }
+
+        /// <summary>The README's order: work-sheet masters (801 052-masters.xml), then the received order (*** 052-setup.xml).
+        /// The master upload also drops the process-wide work-sheet master cache (TRZ_UP_MST), so no earlier test's masters are seen.</summary>
+        private static void Setup(string data)
+        {
+            Assert.True(Run("801", TrzTestEnv.Sample("052-masters.xml")).Error.IsOK);
+            Assert.True(Run("***", data).Error.IsOK);
+        }
+
+        private static CLTrzGetWSReturnPrm Fetch(string xml)
+        {
+            return Assert.IsType<CLTrzGetWSReturnPrm>(Run("052", xml));
+        }
+
+        private static CLDataGLWSSeq[] Sheets()
+        {
+            using (var tbl = new CLTableGLWSSeq())
+                return tbl.ExecuteReader("SELECT * FROM GLWSSeq ORDER BY WSCD", null);
+        }
+
+        private static (string, int, int)[] Returned(CLTrzGetWSReturnPrm ret)
+        {
+            return Array.ConvertAll(ret.WS_INF ?? new CLTrzWsGetWs_AddInfWS[0], it => (it.WSCD, it.WSSEQ, it.Status));
+        }
+
+        [Fact]
+        public void Run052_MakesWorkSheetsAndReturnsThem()
+        {
+            using (new TrzTestEnv())
+            {
+                Setup(TrzTestEnv.Sample("052-setup.xml"));
+
+                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml"));
+
+                Assert.True(ret.Error.IsOK, ret.Error.Message);
+                // CH01 per container (InContSeq 1), its family CHAL one for all (WSUnit "1": InContSeq 0);
+                // the most urgent item's Emg, rack from the request
+                Assert.Equal(new[] { ("CH01", 1, 1, "0", "1", "R01"), ("CHAL", 1, 0, "0", "1", "R01") },
+                    Array.ConvertAll(Sheets(), it => (it.WSCD, it.WSSeq, it.InContSeq, it.Can, it.Emg, it.RackID)));
+                Assert.Equal(new[] { ("CH01", 1, 0), ("CHAL", 1, 0) }, Returned(ret));
+                Assert.Equal(2, ret.GetMakeWSCount());
+                Assert.Contains("<WS_INF><WSCD>CH01</WSCD><WSSeq>1</WSSeq><Status>0</Status></WS_INF>", ret.ToXmlString());
+            }
+        }
+
+        [Fact]
+        public void Run052_FetchAgainWithNewRack_UpdatesTheSameSheets()
+        {
+            using (new TrzTestEnv())
+            {
+                Setup(TrzTestEnv.Sample("052-setup.xml"));
+                Assert.True(Fetch(TrzTestEnv.Sample("052.xml")).Error.IsOK);
+
+                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml").Replace("<RackID>R01</RackID>", "<RackID>R02</RackID>"));
+
+                Assert.True(ret.Error.IsOK, ret.Error.Message);
+                Assert.Equal(new[] { ("CH01", 1, "R02"), ("CHAL", 1, "R02") }, Array.ConvertAll(Sheets(), it => (it.WSCD, it.WSSeq, it.RackID)));
+                Assert.Equal(new[] { ("CH01", 1, 1), ("CHAL", 1, 1) }, Returned(ret));
+            }
+        }
+
+        [Fact]
+        public void Run052_NothingToChange_AnswersNoExistRecWithTheExistingSheets()
+        {
+            using (new TrzTestEnv())
+            {
+                Setup(TrzTestEnv.Sample("052-setup.xml"));
+                Assert.True(Fetch(TrzTestEnv.Sample("052.xml")).Error.IsOK);
+
+                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml"));
+
+                Assert.Equal(CLError.ERRORCODE.CL_ERROR_NO_EXIST_REC, ret.Error.ErrCode);
+                Assert.Equal(new[] { ("CH01", 1, 2), ("CHAL", 1, 2) }, Returned(ret));
+                Assert.Equal(2, Sheets().Length);
+            }
+        }
+
+        [Fact]
+        public void Run052_ItemsNotYetReceived_MakeNoWorkSheet()
+        {
+            using (new TrzTestEnv())
+            {
+                Setup(TrzTestEnv.Sample("052-setup.xml").Replace("<RcptSTS>2</RcptSTS>", "<RcptSTS>0</RcptSTS>"));
+
+                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml"));
+
+                Assert.Equal(CLError.ERRORCODE.CL_ERROR_NO_EXIST_REC, ret.Error.ErrCode);
+                Assert.Empty(Sheets());
+            }
+        }
+
+        [Fact]
+        public void Run052_AfterMasterUpload_UsesTheNewWorkSheetMaster()
+        {
+            using (new TrzTestEnv())
+            {
+                Setup(TrzTestEnv.Sample("052-setup.xml"));
+                Assert.True(Fetch(TrzTestEnv.Sample("052.xml")).Error.IsOK);   // the masters are cached now
+
+                Assert.True(Run("801", "<ROOT><TblDetails>"
+                    + "<TblInf><TGT_TBL>GLMstWS</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD><WSCD>HM01</WSCD><Can>0</Can><WsMakeTyp>0</WsMakeTyp><WSUnit>0</WSUnit>"
+                    + "<AutoWS>0</AutoWS><AutoFlg>0</AutoFlg><DispTyp>**</DispTyp><UserUp>0</UserUp><AnaParam2>0</AnaParam2><Dup>0</Dup><UseQCStartWSSeq>0</UseQCStartWSSeq><UpSeq>0</UpSeq></NEW_RECORD></TblInf>"
+                    + "<TblInf><TGT_TBL>GLMstWSItem</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD><WSCD>HM01</WSCD><ItemCD>000102</ItemCD><MstKindCD>000</MstKindCD><Can>0</Can><WSMake>1</WSMake><UpSeq>0</UpSeq></NEW_RECORD></TblInf>"
+                    + "</TblDetails></ROOT>").Error.IsOK);
+
+                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml").Replace("<WSCD>CH01</WSCD>", "<WSCD>HM01</WSCD>"));
+
+                Assert.True(ret.Error.IsOK, ret.Error.Message);
+                Assert.Equal(new[] { ("HM01", 1, 0) }, Returned(ret));
+            }
+        }
+    }
+}
