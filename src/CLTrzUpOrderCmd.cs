@@ -392,10 +392,12 @@ namespace Talnovan.LRP.Trz
                     newrno = new CLDataGLDatRNO();
                 }
 
-                // A fresh RID is taken from the counter for the receipt date even when an RNO row
-                // was loaded, so the copied row gets a new RID while the old one is kept as its
-                // before-image.
-                rid = this.GetRIDCounter(prm.OdrPrm.RYMD);
+                // A new RNO row takes a fresh RID from the counter for the receipt date; a loaded
+                // row keeps its RID (the update is keyed by it).
+                if (datrno == null)
+                {
+                    rid = this.GetRIDCounter(prm.OdrPrm.RYMD);
+                }
 
                 newrno.RID = rid;
                 newrno.RDTYMD = prm.OdrPrm.RYMD;
@@ -485,9 +487,8 @@ namespace Talnovan.LRP.Trz
                 datrno = SelectGLDatRNOWithXLock(rid);
                 this.m_datRNO = datrno;
 
-                // loadedRecords is keyed by record key; Add throws on a duplicate key, so each
-                // table must return each key only once across these loads.
-                loadedRecords.Add(new CLTrzRecordKey(datrno), datrno);
+                // The "000" row goes into loadedRecords below with the RID's other RNO rows (Add
+                // throws on a duplicate key).
 
                 //戻し、DB復帰
                 if (prm.OdrPrm.UP_MODE == "2")
@@ -932,6 +933,19 @@ namespace Talnovan.LRP.Trz
                         foreach (var d in conts)
                         {
                             loadedRecords.Add(new CLTrzRecordKey(d), d);
+
+                            if (!inContSeqToTrzCont.ContainsKey(d.InContSeq))
+                            {
+                                inContSeqToTrzCont.Add(d.InContSeq, d);
+                            }
+                            if (!contCDToTrzCont.ContainsKey(d.ContCD))
+                            {
+                                contCDToTrzCont.Add(d.ContCD, new[] { d }.ToList());
+                            }
+                            else
+                            {
+                                contCDToTrzCont[d.ContCD].Add(d);
+                            }
                         }
                     }
 
@@ -1490,7 +1504,7 @@ namespace Talnovan.LRP.Trz
                         CLTrzMakeBarCDNo.Instance
                             ._MakeBarCDNoWithCntNO(rid, contcont.Value.RDTYMD, datrno.RNO.ToString("000000"),
                                                    contcont.Value.ContCD,
-                                                   contcont.Value.InContSeq.ToString("000000"), "",
+                                                   contcont.Value.InContSeq.ToString("00"), "",
                                                    datOrder.HisCD, out var ShipBarCD
                                 );
                     if (err.IsOK == false)
@@ -1637,12 +1651,17 @@ namespace Talnovan.LRP.Trz
                         }
                     }
 
-                    // The return value is not used, so this call only has whatever effect the
-                    // check itself causes.
+                    // A local image is queued for upload (after the commit) as RID/ItemCD_Seq.ext in the
+                    // image folder, and the row keeps that path: the local file is deleted once copied.
                     if (dataWk.ImgFilePath.IsNotDBDEF() && dataWk.Can == "0")
                     {
                         //指定パスがローカルかチェック
-                        CLTrzCopyImage.IsLocalFilePath(dataWk.ImgFilePath);
+                        if (CLTrzCopyImage.IsLocalFilePath(dataWk.ImgFilePath))
+                        {
+                            var dstFile = System.IO.Path.Combine(rid.ToString(), dataWk.ItemCD + "_" + dataWk.Seq + System.IO.Path.GetExtension(dataWk.ImgFilePath));
+                            this.m_CopyImageFiles.AddImagePath(dataWk.ImgFilePath, dstFile);
+                            dataWk.ImgFilePath = dstFile;
+                        }
                     }
 
                     var key2 = new CLTrzRecordKey(dataWk);

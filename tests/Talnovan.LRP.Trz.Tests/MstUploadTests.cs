@@ -26,8 +26,11 @@ namespace Talnovan.LRP.Trz.Tests
 
                 Assert.True(ret.Error.IsOK, ret.Error.Message);
                 Assert.Equal("Blood tubes", Assert.Single(ContGrRows()).ContGrNM);
-                using (var jnl = new CLTableJnl())
-                    Assert.Equal("801", Assert.Single(jnl.ExecuteReader("SELECT * FROM Jnl", null)).CmdTyp);
+                using (var tbl = new CLTableJnl())
+                {
+                    CLDataJnl jnl = Assert.Single(tbl.ExecuteReader("SELECT * FROM Jnl", null));
+                    Assert.Equal(("801", ret.JnlUpSeq), (jnl.CmdTyp, jnl.JnlUpSeq));
+                }
             }
         }
 
