@@ -34,7 +34,8 @@ internal static class Program
             case "run":
                 var ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = args[1], InData = File.ReadAllText(args[2]) });
                 Console.WriteLine(ret.ToXmlString());
-                Console.Error.WriteLine("JnlUpSeq " + ret.JnlUpSeq);
+                if (ret.JnlUpSeq != DBDEF.LONG_DEF)
+                    Console.Error.WriteLine("JnlUpSeq " + ret.JnlUpSeq);
                 return ret.Error.IsOK ? 0 : 1;
             case "undo":
             case "redo":
