@@ -76,9 +76,6 @@ namespace Talnovan.LRP.DB
             }
         }
 
-        /// <summary>The database file this connection is open on.</summary>
-        public string DataSource { get { return m_Connection.DataSource; } }
-
         public bool IsInTransaction { get { return m_Transaction != null; } }
 
         /// <summary>Begins the transaction (BEGIN IMMEDIATE: takes the write lock). Transactions do not nest.</summary>

@@ -102,18 +102,6 @@ namespace Talnovan.LRP.DB
             return (l == DBDEF.LONG_DEF || l < int.MinValue || l > int.MaxValue) ? DBDEF.INT_DEF : (int)l;
         }
 
-        internal static short ToShort(object value)
-        {
-            long l = ToLong(value);
-            return (l == DBDEF.LONG_DEF || l < short.MinValue || l > short.MaxValue) ? DBDEF.SHORT_DEF : (short)l;
-        }
-
-        internal static byte ToByte(object value)
-        {
-            long l = ToLong(value);
-            return (l == DBDEF.LONG_DEF || l < byte.MinValue || l > byte.MaxValue) ? DBDEF.BYTE_DEF : (byte)l;
-        }
-
         internal static decimal ToDecimal(object value)
         {
             return TryDecimal(value, out decimal m) ? m : DBDEF.DEC_DEF;

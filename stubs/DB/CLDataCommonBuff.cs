@@ -19,9 +19,6 @@ namespace Talnovan.LRP.DB
 
         public CLDataCommonBuff() { }
 
-        /// <summary>Number of fields.</summary>
-        public int FieldCount { get { return m_names.Count; } }
-
         /// <summary>The field names, in column (or first set) order.</summary>
         public string[] GetFieldNames() { return m_names.ToArray(); }
 
@@ -63,27 +60,16 @@ namespace Talnovan.LRP.DB
             set { SetFieldValue(name, value); }
         }
 
-        public object this[int index] { get { return GetFieldValue(index); } }
-
         public string GetStrValue(string name) { return CLDBValue.ToStr(GetFieldValue(name)); }
         public int GetIntValue(string name) { return CLDBValue.ToInt(GetFieldValue(name)); }
-        public short GetShortValue(string name) { return CLDBValue.ToShort(GetFieldValue(name)); }
         public long GetLongValue(string name) { return CLDBValue.ToLong(GetFieldValue(name)); }
         public decimal GetDecimalValue(string name) { return CLDBValue.ToDecimal(GetFieldValue(name)); }
         public double GetDoubleValue(string name) { return CLDBValue.ToDouble(GetFieldValue(name)); }
-        public byte GetByteValue(string name) { return CLDBValue.ToByte(GetFieldValue(name)); }
         public DateTime GetDateTimeValue(string name) { return CLDBValue.ToDateTime(GetFieldValue(name)); }
         public byte[] GetBytesValue(string name) { return CLDBValue.ToBytes(GetFieldValue(name)); }
 
-        public string GetStrValue(int index) { return CLDBValue.ToStr(GetFieldValue(index)); }
-        public int GetIntValue(int index) { return CLDBValue.ToInt(GetFieldValue(index)); }
-        public short GetShortValue(int index) { return CLDBValue.ToShort(GetFieldValue(index)); }
         public long GetLongValue(int index) { return CLDBValue.ToLong(GetFieldValue(index)); }
-        public decimal GetDecimalValue(int index) { return CLDBValue.ToDecimal(GetFieldValue(index)); }
-        public double GetDoubleValue(int index) { return CLDBValue.ToDouble(GetFieldValue(index)); }
-        public byte GetByteValue(int index) { return CLDBValue.ToByte(GetFieldValue(index)); }
         public DateTime GetDateTimeValue(int index) { return CLDBValue.ToDateTime(GetFieldValue(index)); }
-        public byte[] GetBytesValue(int index) { return CLDBValue.ToBytes(GetFieldValue(index)); }
 
         /// <summary>The fields as name/value pairs, in order.</summary>
         internal IEnumerable<KeyValuePair<string, object>> Fields()

@@ -110,7 +110,6 @@ namespace Talnovan.LRP.DB
     public class CLDataDBData : CLTableCommonReader
     {
         public CLDataDBData() : base() { }
-        public CLDataDBData(CLAPFDB apfdb) : base(apfdb) { }
 
         /// <summary>The database (connection and transaction) this object works on.</summary>
         public CLAPFDB CurrentAPFDB { get { return APFDB; } }

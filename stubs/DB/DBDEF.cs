@@ -16,28 +16,18 @@ namespace Talnovan.LRP.Core
         public static readonly DateTime DT_DEF = DateTime.MinValue;
     }
 
-    /// <summary>IsDBDEF / IsNotDBDEF for each field type (a string is "not set" when null or empty).</summary>
+    /// <summary>IsDBDEF / IsNotDBDEF (a string is "not set" when null or empty).</summary>
     public static class DBDEFExtension
     {
         public static bool IsDBDEF(this string value) { return string.IsNullOrEmpty(value); }
         public static bool IsDBDEF(this int value) { return value == DBDEF.INT_DEF; }
-        public static bool IsDBDEF(this short value) { return value == DBDEF.SHORT_DEF; }
         public static bool IsDBDEF(this long value) { return value == DBDEF.LONG_DEF; }
-        public static bool IsDBDEF(this decimal value) { return value == DBDEF.DEC_DEF; }
-        public static bool IsDBDEF(this double value) { return value == DBDEF.DBL_DEF; }
-        public static bool IsDBDEF(this byte value) { return value == DBDEF.BYTE_DEF; }
         public static bool IsDBDEF(this DateTime value) { return value == DBDEF.DT_DEF; }
-        public static bool IsDBDEF(this byte[] value) { return value == null; }
 
         public static bool IsNotDBDEF(this string value) { return !IsDBDEF(value); }
         public static bool IsNotDBDEF(this int value) { return !IsDBDEF(value); }
-        public static bool IsNotDBDEF(this short value) { return !IsDBDEF(value); }
         public static bool IsNotDBDEF(this long value) { return !IsDBDEF(value); }
-        public static bool IsNotDBDEF(this decimal value) { return !IsDBDEF(value); }
-        public static bool IsNotDBDEF(this double value) { return !IsDBDEF(value); }
-        public static bool IsNotDBDEF(this byte value) { return !IsDBDEF(value); }
         public static bool IsNotDBDEF(this DateTime value) { return !IsDBDEF(value); }
-        public static bool IsNotDBDEF(this byte[] value) { return !IsDBDEF(value); }
     }
 
     /// <summary>Field helpers: InitData sets a variable to its "not set" value.</summary>
@@ -45,11 +35,5 @@ namespace Talnovan.LRP.Core
     {
         public static void InitData(ref string value) { value = DBDEF.ST_DEF; }
         public static void InitData(ref int value) { value = DBDEF.INT_DEF; }
-        public static void InitData(ref short value) { value = DBDEF.SHORT_DEF; }
-        public static void InitData(ref long value) { value = DBDEF.LONG_DEF; }
-        public static void InitData(ref decimal value) { value = DBDEF.DEC_DEF; }
-        public static void InitData(ref double value) { value = DBDEF.DBL_DEF; }
-        public static void InitData(ref byte value) { value = DBDEF.BYTE_DEF; }
-        public static void InitData(ref DateTime value) { value = DBDEF.DT_DEF; }
     }
 }

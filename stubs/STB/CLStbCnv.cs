@@ -12,7 +12,6 @@ namespace Talnovan.LRP.STB
 	/// </summary>
 	public static class CLStbCnv
 	{
-		/// <summary>Format of StbCnvToString(DateTime).</summary>
 		public const string DATETIME_FORMAT = "yyyy/MM/dd HH:mm:ss.fff";
 		/// <summary>Format of StbCnvToStringYYYYMMDDHHMMSS.</summary>
 		public const string YYYYMMDDHHMMSS_FORMAT = "yyyyMMddHHmmss";
@@ -40,12 +39,6 @@ namespace Talnovan.LRP.STB
 		{
 			short value;
 			return short.TryParse(Trim(text), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : DBDEF.SHORT_DEF;
-		}
-
-		public static byte StrToByte(string text)
-		{
-			byte value;
-			return byte.TryParse(Trim(text), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : DBDEF.BYTE_DEF;
 		}
 
 		public static decimal StrToDecimal(string text)
@@ -94,30 +87,9 @@ namespace Talnovan.LRP.STB
 			return value == DBDEF.LONG_DEF ? "" : value.ToString(CultureInfo.InvariantCulture);
 		}
 
-		public static string StbCnvToString(this short value)
-		{
-			return value == DBDEF.SHORT_DEF ? "" : value.ToString(CultureInfo.InvariantCulture);
-		}
-
-		public static string StbCnvToString(this byte value)
-		{
-			return value == DBDEF.BYTE_DEF ? "" : value.ToString(CultureInfo.InvariantCulture);
-		}
-
 		public static string StbCnvToString(this decimal value)
 		{
 			return value == DBDEF.DEC_DEF ? "" : value.ToString(CultureInfo.InvariantCulture);
-		}
-
-		public static string StbCnvToString(this double value)
-		{
-			return value == DBDEF.DBL_DEF ? "" : value.ToString("R", CultureInfo.InvariantCulture);
-		}
-
-		/// <summary>Date and time as "yyyy/MM/dd HH:mm:ss.fff" (read back by CLStbCnv.StrToDateTime).</summary>
-		public static string StbCnvToString(this DateTime value)
-		{
-			return value.StbCnvToString(CLStbCnv.DATETIME_FORMAT);
 		}
 
 		public static string StbCnvToString(this DateTime value, string format)

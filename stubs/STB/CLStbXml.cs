@@ -45,24 +45,14 @@ namespace Talnovan.LRP.STB
 		{
 			return m_root == null ? "" : m_root.GetOuterXmlString();
 		}
-
-		public override string ToString()
-		{
-			return GetOuterXmlString();
-		}
 	}
 
-	/// <summary>An attribute (name and value).</summary>
+	/// <summary>An attribute; src passes none (only null arrays).</summary>
 	public class CLStbXmlAttribute
 	{
-		public CLStbXmlAttribute(string name, string value)
+		private CLStbXmlAttribute()
 		{
-			Name = name;
-			Value = value;
 		}
-
-		public string Name { get; private set; }
-		public string Value { get; private set; }
 	}
 
 	/// <summary>
@@ -96,13 +86,6 @@ namespace Talnovan.LRP.STB
 		public CLStbXmlElement(string name, CLStbXmlAttribute[] attributes, CLStbXmlElement[] children)
 		{
 			m_elem = new XElement(name);
-			if (attributes != null)
-			{
-				foreach (CLStbXmlAttribute a in attributes)
-				{
-					m_elem.SetAttributeValue(a.Name, a.Value);
-				}
-			}
 			if (children != null)
 			{
 				foreach (CLStbXmlElement c in children)
@@ -168,11 +151,6 @@ namespace Talnovan.LRP.STB
 		public string GetOuterXmlString()
 		{
 			return m_elem.ToString(SaveOptions.DisableFormatting);
-		}
-
-		public override string ToString()
-		{
-			return GetOuterXmlString();
 		}
 	}
 }

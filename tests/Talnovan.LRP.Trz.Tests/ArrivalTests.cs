@@ -60,15 +60,19 @@ namespace Talnovan.LRP.Trz.Tests
         }
 
         [Fact]
-        public void Run002_UnknownRequest_AnswersErrorAndWritesNothing()
+        public void Run002_UnknownOrCancelledRequest_AnswersErrorAndWritesNothing()
         {
             using (new TrzTestEnv())
             {
                 Setup(TrzTestEnv.Sample("002-masters.xml"));
 
-                CLTrzReturnPrm ret = Run("002", TrzTestEnv.Sample("002.xml").Replace("<RID>1001</RID>", "<RID>9999</RID>"));
+                // no request number row for the RID
+                Assert.Equal(CLError.ERRORCODE.CL_ERR_NG, Run("002", TrzTestEnv.Sample("002.xml").Replace("<RID>1001</RID>", "<RID>9999</RID>")).Error.ErrCode);
+                // every item of the request cancelled
+                using (var db = new CLDataDBData())
+                    Assert.True(db.Execute("UPDATE GLDatItem SET Can = '9'").IsOK);
+                Assert.Equal(CLError.ERRORCODE.CL_ERR_NOTFOUND, Run("002", TrzTestEnv.Sample("002.xml")).Error.ErrCode);
 
-                Assert.False(ret.Error.IsOK);
                 Assert.Equal("0", Cont().ArrFlg);
                 Assert.Empty(Rows(new CLTableGLCntArr(), "SELECT * FROM GLCntArr"));
                 Assert.Equal(0, ArrivalJournals());
@@ -93,24 +97,6 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.Equal(2, Rows(new CLTableGLCntArr(), "SELECT * FROM GLCntArr WHERE ContCD = '010'")[0].ArrSeq);
                 Assert.Equal(2, Rows(new CLTableGLDatRNO(), "SELECT * FROM GLDatRNO").Length);
                 Assert.Equal(1, ArrivalJournals());
-            }
-        }
-
-        [Fact]
-        public void Run002_CancelledOrder_AnswersNotFoundAndWritesNothing()
-        {
-            using (new TrzTestEnv())
-            {
-                Setup(TrzTestEnv.Sample("002-masters.xml"));
-                using (var db = new CLDataDBData())
-                    Assert.True(db.Execute("UPDATE GLDatItem SET Can = '9'").IsOK);
-
-                CLTrzReturnPrm ret = Run("002", TrzTestEnv.Sample("002.xml"));
-
-                Assert.Equal(CLError.ERRORCODE.CL_ERR_NOTFOUND, ret.Error.ErrCode);
-                Assert.Equal("0", Cont().ArrFlg);
-                Assert.Empty(Rows(new CLTableGLCntArr(), "SELECT * FROM GLCntArr"));
-                Assert.Equal(0, ArrivalJournals());
             }
         }
 

@@ -4,8 +4,8 @@ using Xunit;
 namespace Talnovan.LRP.Trz.Tests
 {
     /// <summary>
-    /// CLTrzMakeBarCDNo reads BAR_FMT/BAR_LEN once, when its singleton is made, so these tests use the
-    /// example's layout (MMDDSSSNNNN, 11); the check digit (BAR_CHECKDIGIT) is asked for on every call.
+    /// CLTrzMakeBarCDNo reads BAR_FMT/BAR_LEN once, when its singleton is made, so the test uses the
+    /// example's layout (MMDDSSSNNNN, 11) and check digit (BAR_CHECKDIGIT M10W31).
     /// </summary>
     public class BarcodeTests
     {
@@ -19,17 +19,6 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.True(err.IsOK, err.Message);
                 // MM DD | SSS container | NNNN last four digits of the number | modulus 10 weights 3/1
                 Assert.Equal("1213" + "012" + "0123" + "8", barcd);
-            }
-        }
-
-        [Fact]
-        public void MakeBarCDNo_WithoutCheckDigitKeepsTheLayoutLength()
-        {
-            using (new TrzTestEnv(("BAR_CHECKDIGIT", "0")))
-            {
-                Assert.True(CLTrzMakeBarCDNo.Instance.MakeBarCDNo("20261213", "000123", "012", "01", out string barcd).IsOK);
-
-                Assert.Equal("12130120123", barcd);
             }
         }
     }

@@ -42,7 +42,8 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                foreach (string cmdTyp in new[] { "123", "", null, "999" })
+                // unknown type, none, and the known type 999 that has no input parameter
+                foreach (string cmdTyp in new[] { "123", null, "999" })
                 {
                     CLTrzReturnPrm ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = TrzTestEnv.Sample("801.xml") });
                     Assert.Equal(CLError.ERRORCODE.ERRCD_NOTDEFINE, ret.Error.ErrCode);

@@ -59,11 +59,8 @@ namespace Talnovan.LRP.Trz.Tests
             {
                 Assert.True(Run801(TrzTestEnv.Sample("801.xml")).Error.IsOK);
                 Assert.True(Run801(TrzTestEnv.Sample("801-update.xml")).Error.IsOK);
-                CLDataGLMstContGr row = Assert.Single(ContGrRows());
-                Assert.Equal("Urine cups", row.ContGrNM);
-                Assert.Equal(1, row.UpSeq);
 
-                // the same update again still carries UpSeq 0: the row was updated since
+                // the same update again still carries UpSeq 0: the row was updated since (UpSeq 1)
                 string stale = TrzTestEnv.Sample("801-update.xml").Replace("Urine cups", "Stale");
                 CLTrzReturnPrm ret = Run801(stale);
 

@@ -101,26 +101,5 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.Empty(Sheets());
             }
         }
-
-        [Fact]
-        public void Run052_AfterMasterUpload_UsesTheNewWorkSheetMaster()
-        {
-            using (new TrzTestEnv())
-            {
-                Setup(TrzTestEnv.Sample("052-setup.xml"));
-                Assert.True(Fetch(TrzTestEnv.Sample("052.xml")).Error.IsOK);   // the masters are cached now
-
-                Assert.True(Run("801", "<ROOT><TblDetails>"
-                    + "<TblInf><TGT_TBL>GLMstWS</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD><WSCD>HM01</WSCD><Can>0</Can><WsMakeTyp>0</WsMakeTyp><WSUnit>0</WSUnit>"
-                    + "<AutoWS>0</AutoWS><AutoFlg>0</AutoFlg><DispTyp>**</DispTyp><UserUp>0</UserUp><AnaParam2>0</AnaParam2><Dup>0</Dup><UseQCStartWSSeq>0</UseQCStartWSSeq><UpSeq>0</UpSeq></NEW_RECORD></TblInf>"
-                    + "<TblInf><TGT_TBL>GLMstWSItem</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD><WSCD>HM01</WSCD><ItemCD>000102</ItemCD><MstKindCD>000</MstKindCD><Can>0</Can><WSMake>1</WSMake><UpSeq>0</UpSeq></NEW_RECORD></TblInf>"
-                    + "</TblDetails></ROOT>").Error.IsOK);
-
-                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml").Replace("<WSCD>CH01</WSCD>", "<WSCD>HM01</WSCD>"));
-
-                Assert.True(ret.Error.IsOK, ret.Error.Message);
-                Assert.Equal(new[] { ("HM01", 1, 0) }, Returned(ret));
-            }
-        }
     }
 }

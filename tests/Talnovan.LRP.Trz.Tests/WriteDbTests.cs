@@ -75,5 +75,18 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.Single(Jnls());
             }
         }
+
+        [Fact]
+        public void WriteDB_MasterOnlyBatchGoesThroughTheMasterCommand_MixedThroughAnyTable()
+        {
+            using (new TrzTestEnv())
+            {
+                Assert.True(new CLDataGLMstContGr { ContGrCD = "G01", Can = "0", ContGrNM = "Blood tubes", UpSeq = 0 }.TrzExecuteWriteDB().Error.IsOK);
+                Assert.True(new CLDataBuffBase[] { new CLDataGLMstContGr { ContGrCD = "G02", Can = "0", UpSeq = 0 }, NewKey() }.TrzExecuteWriteDB().Error.IsOK);
+
+                Assert.Equal(new[] { "801", "***" }, System.Array.ConvertAll(Jnls(), j => j.CmdTyp));
+                Assert.Single(Rows());
+            }
+        }
     }
 }

@@ -3,8 +3,6 @@ namespace Talnovan.LRP.DB
 {
     public partial class CLDataGLTrzRep
     {
-        public const string c_Column_XML = "XML";
-
         /// <summary>Report XML; a row read from the database answers the text of XMLImage.</summary>
         public string XML
         {

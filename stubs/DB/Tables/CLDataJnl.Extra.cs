@@ -3,9 +3,6 @@ namespace Talnovan.LRP.DB
 {
     public partial class CLDataJnl
     {
-        public const string c_Column_InData = "InData";
-        public const string c_Column_OutData = "OutData";
-
         /// <summary>Input XML; a row read from the database answers the text of InDataImage.</summary>
         public string InData
         {
