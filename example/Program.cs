@@ -39,9 +39,10 @@ internal static class Program
                 return ret.Error.IsOK ? 0 : 1;
             case "undo":
             case "redo":
-                CLDataJnl[] jnls = args.Skip(1).Select(ReadJnl).ToArray();
+                CLDataJnl[] jnls;
                 try
                 {
+                    jnls = args.Skip(1).Select(ReadJnl).ToArray();
                     if (args[0] == "undo")
                         new CLTrzJnlToUndoUpMstUtil().UndoUpMstJnl(jnls);
                     else
@@ -81,7 +82,7 @@ internal static class Program
             var list = new List<IDbDataParameter> { tbl.CreateParameter("@JnlUpSeq", long.Parse(jnlUpSeq)) };
             CLDataJnl[] recs = tbl.ExecuteReader("SELECT * FROM Jnl WHERE JnlUpSeq = @JnlUpSeq", list);
             if (recs == null || recs.Length == 0)
-                throw new ArgumentException("no journal row " + jnlUpSeq);
+                throw new CLError("no journal row " + jnlUpSeq);
             return recs[0];
         }
     }

@@ -1504,7 +1504,7 @@ namespace Talnovan.LRP.Trz
                         CLTrzMakeBarCDNo.Instance
                             ._MakeBarCDNoWithCntNO(rid, contcont.Value.RDTYMD, datrno.RNO.ToString("000000"),
                                                    contcont.Value.ContCD,
-                                                   contcont.Value.InContSeq.ToString("00"), "",
+                                                   contcont.Value.InContSeq.ToString("00"), CLTrzMakeBarCDNo.Instance.BarCntID,
                                                    datOrder.HisCD, out var ShipBarCD
                                 );
                     if (err.IsOK == false)

@@ -8,10 +8,11 @@ namespace Talnovan.LRP.DB
 {
     /// <summary>
     /// Conversions between field values and database values.
-    /// To the database: "not set" values (DBDEF.*_DEF, null) become NULL; integers INTEGER; DateTime the text
+    /// To the database: null and the "not set" values other than text (DBDEF.*_DEF) become NULL; text is kept
+    /// as given (ST_DEF "" too); integers INTEGER; DateTime the text
     /// "yyyy-MM-dd HH:mm:ss.fff" (sortable, the same form GETDATE() gives); decimal invariant text (exact);
     /// double/float REAL; bool 1/0; byte[] BLOB.
-    /// From the database: the typed getters turn NULL or a missing field into the "not set" value.
+    /// From the database: the typed getters turn NULL or a missing field into the "not set" value (text "").
     /// </summary>
     internal static class CLDBValue
     {
@@ -137,13 +138,13 @@ namespace Talnovan.LRP.DB
             return value as byte[];
         }
 
-        /// <summary>Whether two field values hold the same database value (so the field is unchanged).</summary>
+        /// <summary>Whether two field values hold the same database value (so the field is unchanged); NULL and "" are the same text.</summary>
         internal static bool ValueEquals(object a, object b)
         {
             object x = ToDbValue(a);
             object y = ToDbValue(b);
             if (x is DBNull || y is DBNull)
-                return x is DBNull && y is DBNull;
+                return (x is DBNull || x as string == "") && (y is DBNull || y as string == "");
             if (x is byte[] bx || y is byte[])
                 return x is byte[] b1 && y is byte[] b2 && b1.SequenceEqual(b2);
             if (x is string sx && y is string sy)

@@ -107,7 +107,7 @@ namespace Talnovan.LRP.DB
             string[] pks = GetTablePKFieldNames();
             string fields = (pks == null || pks.Length == 0)
                 ? m_DataBuffBase.ToString()
-                : string.Join(", ", pks.Select(pk => pk + "=" + (CLDBValue.ToStr(m_DataBuffBase.GetFieldValue(pk)) ?? "NULL")));
+                : string.Join(", ", pks.Select(pk => pk + "=" + CLDBValue.ToStr(m_DataBuffBase.GetFieldValue(pk))));
             return GetTableName() + "(" + fields + ")";
         }
 

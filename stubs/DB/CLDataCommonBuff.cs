@@ -9,7 +9,7 @@ namespace Talnovan.LRP.DB
     /// <summary>
     /// A row read through CLDataDBData/CLTableCommonReader.ExecuteReader, and the base of a record's field bag:
     /// column name (case-insensitive) to value, in column order. NULL is kept as null; the typed getters
-    /// answer the "not set" value (DBDEF.*_DEF, byte[] -> null) for a NULL or missing field.
+    /// answer the "not set" value (DBDEF.*_DEF, text "", byte[] -> null) for a NULL or missing field.
     /// </summary>
     public partial class CLDataCommonBuff
     {
@@ -94,7 +94,7 @@ namespace Talnovan.LRP.DB
 
         public override string ToString()
         {
-            return string.Join(", ", Fields().Select(f => f.Key + "=" + (f.Value is byte[] b ? "byte[" + b.Length + "]" : CLDBValue.ToStr(f.Value) ?? "NULL")));
+            return string.Join(", ", Fields().Select(f => f.Key + "=" + (f.Value is byte[] b ? "byte[" + b.Length + "]" : CLDBValue.ToStr(f.Value))));
         }
     }
 }

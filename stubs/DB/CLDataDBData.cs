@@ -30,7 +30,7 @@ namespace Talnovan.LRP.DB
         /// <summary>The error of the last ExecuteReader/Execute (CL_OK after a success).</summary>
         public CLError GetLastError() { return m_LastError; }
 
-        /// <summary>A parameter; "not set" values (DBDEF.*_DEF, null) are bound as NULL.</summary>
+        /// <summary>A parameter; null and the "not set" values other than text (DBDEF.*_DEF) are bound as NULL, text as given.</summary>
         public IDbDataParameter CreateParameter(string name, object value)
         {
             return new SqliteParameter(name, CLDBValue.ToDbValue(value));

@@ -13,7 +13,7 @@ namespace Talnovan.LRP.DB
     /// Inserts every row of a DataTable into DestinationTableName, column by column through the mapping
     /// (source DataTable column -> destination table column; without a mapping, each column to the same name),
     /// with parameters, on the connection of the given CLDataDBData and inside its open transaction.
-    /// DBNull and "not set" values (DBDEF.*_DEF) are written as NULL.
+    /// DBNull and the "not set" values other than text (DBDEF.*_DEF) are written as NULL, text as given.
     /// </summary>
     public class CLDbSqlBulkCopy : IDisposable
     {

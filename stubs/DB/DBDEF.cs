@@ -3,10 +3,11 @@ using System;
 
 namespace Talnovan.LRP.Core
 {
-    /// <summary>"Not set" value of each field type: stored as NULL, and a NULL or missing field reads back as it.</summary>
+    /// <summary>"Not set" value of each field type: a NULL or missing field reads back as it. Text ST_DEF is "" and is
+    /// stored as given (""); the other *_DEF values are stored as NULL.</summary>
     public static class DBDEF
     {
-        public const string ST_DEF = null;
+        public const string ST_DEF = "";
         public const int INT_DEF = int.MinValue;
         public const short SHORT_DEF = short.MinValue;
         public const long LONG_DEF = long.MinValue;

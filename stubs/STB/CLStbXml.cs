@@ -56,8 +56,8 @@ namespace Talnovan.LRP.STB
 	}
 
 	/// <summary>
-	/// An element. Text null gives an empty element (&lt;A /&gt;) whose Value reads back null;
-	/// text "" gives &lt;A&gt;&lt;/A&gt; whose Value reads back "".
+	/// An element. Text null gives an empty element (&lt;A /&gt;), text "" gives &lt;A&gt;&lt;/A&gt;;
+	/// the Value of either reads back "".
 	/// Child names may be paths ("A/B": B children of A children).
 	/// </summary>
 	public class CLStbXmlElement
@@ -98,10 +98,10 @@ namespace Talnovan.LRP.STB
 		/// <summary>Element name.</summary>
 		public string Name { get { return m_elem.Name.LocalName; } }
 
-		/// <summary>Text of the element; null for an empty element (&lt;A /&gt;).</summary>
+		/// <summary>Text of the element; "" for an empty element (&lt;A /&gt;).</summary>
 		public string Value
 		{
-			get { return m_elem.IsEmpty ? null : m_elem.Value; }
+			get { return m_elem.Value; }
 		}
 
 		/// <summary>Appends a child element and answers it.</summary>

@@ -17,7 +17,8 @@ namespace Talnovan.LRP.Trz.Tests
                 return tbl.ExecuteReader(sql, null);
         }
 
-        /// <summary>The README's order: masters (801 002-masters.xml), then the order waiting for arrival (*** 002-setup.xml).</summary>
+        /// <summary>The README's order: masters (801 002-masters.xml), then the order waiting for arrival (*** 002-setup.xml),
+        /// its items without AnaErr as order upload makes them.</summary>
         private static void Setup(string masters)
         {
             Assert.True(Run("801", masters).Error.IsOK);

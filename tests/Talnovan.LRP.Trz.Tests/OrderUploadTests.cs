@@ -71,6 +71,19 @@ namespace Talnovan.LRP.Trz.Tests
         }
 
         [Fact]
+        public void Run001_BarcodeLayoutWithHTakesTheContainerIdFromBarCntID()
+        {
+            using (new TrzTestEnv(("BAR_FMT", "MMDDHHHHNNNN"), ("BAR_LEN", "12"), ("BAR_CNTID", "004217")))
+            {
+                CLTrzReturnPrm ret = RunSampleOrder();
+
+                Assert.True(ret.Error.IsOK, ret.Error.Message);
+                // MM DD | HHHH right-hand four of BAR_CNTID | NNNN request number | check digit
+                Assert.Equal("1213" + "4217" + "0001" + "8", Assert.Single(Rows(new CLTableGLTrzCont(), "GLTrzCont")).LisBarCD);
+            }
+        }
+
+        [Fact]
         public void Run001_ImageOverTheConfiguredSizeIsRecompressed()
         {
             using (new TrzTestEnv(("TRZ_IMAGE_COMPRESS_OVERSIZE", "1")))

@@ -78,6 +78,9 @@ namespace Talnovan.LRP.Trz.Tests
 
                 // update without PPID/PPIDSeq
                 Assert.Equal(CLError.ERRORCODE.CL0002_CHECK_NG, Run901(Sample("1", "", 0, "NoKey")).Error.ErrCode);
+                // a patient without the PID element
+                CLError noPid = Run901(Sample("0", "", 0, "NoPID").Replace("<PID>P0001</PID>", "")).Error;
+                Assert.Equal((CLError.ERRORCODE.CL0002_CHECK_NG, "PIDが指定されていません。"), (noPid.ErrCode, noPid.Message));
                 // update of a PPIDSeq that does not exist
                 Assert.Equal(CLError.ERRORCODE.DB_NO_DATA, Run901(Sample("1", "<PPID>1</PPID><PPIDSeq>7</PPIDSeq>", 0, "NoRow")).Error.ErrCode);
                 // a second patient with the same PID

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Talnovan.LRP.Core;
@@ -33,6 +34,8 @@ namespace Talnovan.LRP.Trz.Tests
             CLAPF.Initialize(settings);
             // the work-sheet master cache lives as long as the process: drop the previous test's
             CLTrzMstWSCacheUtil.ResetInstance();
+            // the barcode maker reads BAR_* once, into its singleton: drop it so these settings count
+            typeof(CLTrzMakeBarCDNo).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         public static string Sample(string name)

@@ -13,7 +13,8 @@ namespace Talnovan.LRP.Trz.Tests
         }
 
         /// <summary>The README's order: work-sheet masters (801 052-masters.xml), then the received order (*** 052-setup.xml).
-        /// The master upload also drops the process-wide work-sheet master cache (TRZ_UP_MST), so no earlier test's masters are seen.</summary>
+        /// The master upload also drops the process-wide work-sheet master cache (TRZ_UP_MST), so no earlier test's masters are seen.
+        /// Masters without AnaParam2 and items without AnaErr, as order upload makes them: both must read back as "".</summary>
         private static void Setup(string data)
         {
             Assert.True(Run("801", TrzTestEnv.Sample("052-masters.xml")).Error.IsOK);

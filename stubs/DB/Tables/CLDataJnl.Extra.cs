@@ -1,26 +1,28 @@
 // Stand-in for the LRP DB library's journal record: InData/OutData, the text kept gzip-compressed in InDataImage/OutDataImage.
+using Talnovan.LRP.Core;
+
 namespace Talnovan.LRP.DB
 {
     public partial class CLDataJnl
     {
-        /// <summary>Input XML; a row read from the database answers the text of InDataImage.</summary>
+        /// <summary>Input XML; a row read from the database answers the text of InDataImage ("" when there is none).</summary>
         public string InData
         {
             get
             {
                 string s = DataBuffBase.GetStrValue("InData");
-                return s != null ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("InDataImage"));
+                return !string.IsNullOrEmpty(s) ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("InDataImage")) ?? DBDEF.ST_DEF;
             }
             set { DataBuffBase.SetFieldValue("InData", value); }
         }
 
-        /// <summary>Output XML; a row read from the database answers the text of OutDataImage.</summary>
+        /// <summary>Output XML; a row read from the database answers the text of OutDataImage ("" when there is none).</summary>
         public string OutData
         {
             get
             {
                 string s = DataBuffBase.GetStrValue("OutData");
-                return s != null ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("OutDataImage"));
+                return !string.IsNullOrEmpty(s) ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("OutDataImage")) ?? DBDEF.ST_DEF;
             }
             set { DataBuffBase.SetFieldValue("OutData", value); }
         }
