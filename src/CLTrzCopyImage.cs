@@ -245,7 +245,8 @@ namespace Talnovan.LRP.Trz
         case ".jpg":
         case ".jpeg":
           // Only .bmp, .jpg and .jpeg files can count as oversize; other extensions are always
-          // uploaded as they are. A file exactly the configured size (TRZ_IMAGE_COMPRESS_OVERSIZE) counts as oversize.
+          // uploaded as they are. A file exactly the configured size (TRZ_IMAGE_COMPRESS_OVERSIZE)
+          // counts as oversize.
           if( FileInf.Length < CLTrzConfig.Instance.ImageCompressOverSize ) return false;
           return true;
       }

@@ -24,7 +24,7 @@ namespace Talnovan.LRP.Trz
         public static CLError JnlToInputPrm<T>(CLDataJnl jnl, out T prm) where T : CLTrzInputPrm
         {
             prm = null;
-            string cmdtyp = jnl == null ? null : jnl.CmdTyp;
+            string cmdtyp = jnl.CmdTyp;
             CLTrzCmdType type = string.IsNullOrEmpty(cmdtyp) ? null : CLTrzCmdType.FindCmtType(cmdtyp);
             if (type == null)
                 return new CLError(CLError.ERRORCODE.ERRCD_NOTDEFINE, CLError.ERRORTYPE.TYP_APL, "対応していないコマンドタイプです。(" + cmdtyp + ")");

@@ -25,7 +25,7 @@ namespace Talnovan.LRP.Trz
         {
             CLError pError;
             List<IDbDataParameter> aParams = new List<IDbDataParameter>();
-            // A non-UPDATED state, or an UPDATED state with no changed field names, falls through to the
+            // A non-UPDATED state, or UPDATED with no changed field names, falls through to the
             // full update below, so every path writes the whole row.
             if (tbl.GetCurrentDataState() == CLDataBuffBase.enDataBuffState.UPDATED)
             {

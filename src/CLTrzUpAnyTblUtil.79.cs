@@ -22,7 +22,7 @@ namespace Talnovan.LRP.Trz
 		private static CLError UpdateRecordPFDatPat(CLDataDBData dbdata, CLDataPFDatPat tbl)
 		{
 			List<IDbDataParameter> arrPara = new List<IDbDataParameter>();
-			// Only a buffer in the UPDATED state takes the diff path; any other state, or an UPDATED buffer
+			// Only a buffer in the UPDATED state takes the diff path; any other state, or an UPDATED
 			// with no changed fields, falls through and writes every column.
 			if (tbl.GetCurrentDataState() == CLDataPFDatPat.enDataBuffState.UPDATED)
 			{

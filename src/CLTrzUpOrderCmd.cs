@@ -390,12 +390,9 @@ namespace Talnovan.LRP.Trz
                 else
                 {
                     newrno = new CLDataGLDatRNO();
-                }
 
-                // A new RNO row takes a fresh RID from the counter for the receipt date; a loaded
-                // row keeps its RID (the update is keyed by it).
-                if (datrno == null)
-                {
+                    // A new RNO row takes a fresh RID from the counter for the receipt date; a
+                    // loaded row keeps its RID (the update is keyed by it).
                     rid = this.GetRIDCounter(prm.OdrPrm.RYMD);
                 }
 
@@ -1651,8 +1648,9 @@ namespace Talnovan.LRP.Trz
                         }
                     }
 
-                    // A local image is queued for upload (after the commit) as RID/ItemCD_Seq.ext in the
-                    // image folder, and the row keeps that path: the local file is deleted once copied.
+                    // A local image is queued for upload (after the commit) as RID/ItemCD_Seq.ext in
+                    // the image folder, and the row keeps that path: the local file is deleted once
+                    // copied.
                     if (dataWk.ImgFilePath.IsNotDBDEF() && dataWk.Can == "0")
                     {
                         //指定パスがローカルかチェック

@@ -9,10 +9,5 @@ namespace Talnovan.LRP.Trz
         {
             get { return "3.00"; }
         }
-        
-		/// <summary>
-		/// Image size limit; the unit is not stated here.
-		/// </summary>
-		public static long MAX_IMAGE_SIZE { get { return 400000L; } }
     }
 }

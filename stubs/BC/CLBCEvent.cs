@@ -56,16 +56,13 @@ namespace Talnovan.LRP.BC
 		public const string KEY_MSTTABLENAME = "MstTableName";
 		public const string KEY_JNLUPSEQ = "JnlUpSeq";
 
-		private CLBCInfoTRZ_UP_MST(string mstTableName, long jnlUpSeq)
+		private CLBCInfoTRZ_UP_MST(string mstTableName)
 		{
 			MstTableName = mstTableName;
-			JnlUpSeq = jnlUpSeq;
 		}
 
 		/// <summary>Name of the updated master table.</summary>
 		public string MstTableName { get; private set; }
-		/// <summary>Journal sequence of the update.</summary>
-		public long JnlUpSeq { get; private set; }
 
 		/// <summary>Reads the content of a TRZ_UP_MST event (ArgumentException for another kind).</summary>
 		public static CLBCInfoTRZ_UP_MST GetInfo(CLBCEventArgsBase e)
@@ -74,7 +71,7 @@ namespace Talnovan.LRP.BC
 			{
 				throw new ArgumentException("not a TRZ_UP_MST event: " + e);
 			}
-			return new CLBCInfoTRZ_UP_MST((string)e.Values[KEY_MSTTABLENAME], (long)e.Values[KEY_JNLUPSEQ]);
+			return new CLBCInfoTRZ_UP_MST((string)e.Values[KEY_MSTTABLENAME]);
 		}
 	}
 }

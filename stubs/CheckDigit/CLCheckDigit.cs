@@ -6,7 +6,7 @@ namespace Talnovan.LRP.CheckDigit
 {
 	/// <summary>
 	/// Check digits of barcode numbers. The setting BAR_CHECKDIGIT (section "*") picks the kind:
-	/// "M10W31" (or "1") = modulus 10, weights 3/1 from the rightmost digit (weight 3);
+	/// "M10W31" = modulus 10, weights 3/1 from the rightmost digit (weight 3);
 	/// missing, empty or "0" = no check digit.
 	/// </summary>
 	public sealed class CLCheckDigit
@@ -33,12 +33,12 @@ namespace Talnovan.LRP.CheckDigit
 			{
 				return CLError.CL_OK;
 			}
-			kind = (kind ?? "").Trim().ToUpperInvariant();
+			kind = kind.Trim().ToUpperInvariant();
 			if (kind == "" || kind == "0")
 			{
 				return CLError.CL_OK;
 			}
-			if (kind != "1" && kind != "M10W31")
+			if (kind != "M10W31")
 			{
 				return new CLError(CLError.ERRORCODE.CL_ERROR_PARAM, CLError.ERRORTYPE.CL_ERROR,
 					"Unknown check digit kind " + CONFIG_KEY + "=" + kind);

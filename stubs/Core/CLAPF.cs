@@ -1,4 +1,4 @@
-// Stand-in for the LRP library's application settings (CLAPF): read from a plain XML settings file.
+// Stand-in for the LRP library's application settings (CLAPF, CLAPFConst): read from a plain XML settings file.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -169,16 +169,12 @@ namespace Talnovan.LRP.Core
 		{
 			value = null;
 			List<string> values;
-			if (!TryGetValues(section ?? COMMON_SECTION, key, out values)
-				&& !(section != COMMON_SECTION && TryGetValues(COMMON_SECTION, key, out values)))
+			if ((!TryGetValues(section, key, out values) && !TryGetValues(COMMON_SECTION, key, out values))
+				|| index < 0 || index >= values.Count)
 			{
 				return new CLError(CLError.ERRORCODE.CL_ERR_NOTFOUND, CLError.ERRORTYPE.CL_ERROR,
-					"Setting not found: [" + section + "] " + key, m_settingsFile, "GetConfigNodeString");
-			}
-			if (index < 0 || index >= values.Count)
-			{
-				return new CLError(CLError.ERRORCODE.CL_ERR_NOTFOUND, CLError.ERRORTYPE.CL_ERROR,
-					"Setting not found: [" + section + "] " + key + " #" + index, m_settingsFile, "GetConfigNodeString");
+					"Setting not found: [" + section + "] " + key + " #" + index + " in " + m_settingsFile,
+					typeof(CLAPF).Assembly.FullName, "GetConfigNodeString");
 			}
 			value = values[index];
 			return CLError.CL_OK;

@@ -112,7 +112,7 @@ namespace Talnovan.LRP.DB
             }
         }
 
-        /// <summary>A command on this connection, in the open transaction, with the parameters bound.</summary>
+        /// <summary>A command on this connection, in the open transaction, with the parameters bound (their values as CreateParameter converted them).</summary>
         internal SqliteCommand CreateCommand(string sql, IEnumerable<IDbDataParameter> prms)
         {
             SqliteCommand cmd = m_Connection.CreateCommand();
@@ -123,7 +123,7 @@ namespace Talnovan.LRP.DB
                 foreach (IDbDataParameter p in prms)
                 {
                     if (p != null)
-                        cmd.Parameters.Add(new SqliteParameter(p.ParameterName, CLDBValue.ToDbValue(p.Value)));
+                        cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
                 }
             }
             return cmd;

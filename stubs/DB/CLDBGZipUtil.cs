@@ -2,6 +2,7 @@
 using System.IO;
 using System.IO.Compression;
 using System.Text;
+using Talnovan.LRP.Core;
 
 namespace Talnovan.LRP.DB
 {
@@ -30,11 +31,11 @@ namespace Talnovan.LRP.DB
             }
         }
 
-        /// <summary>The text of a gzip image (null for null or empty).</summary>
+        /// <summary>The text of a gzip image (DBDEF.ST_DEF "" for null or empty).</summary>
         public string GZipImageToText(byte[] image)
         {
             if (image == null || image.Length == 0)
-                return null;
+                return DBDEF.ST_DEF;
             using (var gz = new GZipStream(new MemoryStream(image), CompressionMode.Decompress))
             using (var reader = new StreamReader(gz, Encoding.UTF8))
             {

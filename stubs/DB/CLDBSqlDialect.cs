@@ -1,13 +1,12 @@
 // Stand-in for the server's T-SQL dialect on SQLite: translates, just before running, only what SQLite lacks in the given T-SQL.
 //
 // Translated (outside string literals; literals are kept as they are):
-//   - table hints  WITH(XLOCK) / WITH (NOLOCK) / ROWLOCK, UPDLOCK, HOLDLOCK, READPAST, PAGLOCK, TABLOCK(X), NOWAIT, ...  -> dropped
+//   - table hint  WITH(XLOCK)                        -> dropped
 //     (the open transaction is BEGIN IMMEDIATE, so it already holds the database's write lock)
-//   - SELECT [DISTINCT] TOP n / TOP (n) ...         -> SELECT [DISTINCT] ... LIMIT n   (at the end of that SELECT)
+//   - SELECT TOP n ...                               -> SELECT ... LIMIT n   (at the end of that SELECT)
 //   - N'..'                                          -> '..'
 //   - GETDATE(), CURRENT_TIMESTAMP                   -> local time as text "yyyy-MM-dd HH:mm:ss.fff" (the DateTime storage format)
-//   - SCOPE_IDENTITY(), @@IDENTITY                   -> last_insert_rowid()
-//   - ISNULL(                                        -> IFNULL(
+//   - SCOPE_IDENTITY()                               -> last_insert_rowid()
 //   - DELETE table WHERE ..                          -> DELETE FROM table WHERE ..
 //   - INSERT table (..) ..                           -> INSERT INTO table (..) ..
 //   - INSERT INTO t (..) (SELECT ..)                 -> INSERT INTO t (..) SELECT ..
@@ -24,17 +23,15 @@ namespace Talnovan.LRP.DB
         private const char LitStart = '\u0001';
         private const char LitEnd = '\u0002';
         private const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
-        private const string Hint = @"(?:NOLOCK|XLOCK|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|PAGLOCK|TABLOCKX?|NOWAIT|READCOMMITTED|READUNCOMMITTED|REPEATABLEREAD|SERIALIZABLE)";
 
         private static readonly Regex s_NPrefix = new Regex(@"(?<![\w@#$])N(?=" + LitStart + ")", RegexOptions.IgnoreCase);
-        private static readonly Regex s_Hints = new Regex(@"\s*\bWITH\s*\(\s*" + Hint + @"(?:\s*,\s*" + Hint + @")*\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex s_Hints = new Regex(@"\s*\bWITH\s*\(\s*XLOCK\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex s_GetDate = new Regex(@"\bGETDATE\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", RegexOptions.IgnoreCase);
-        private static readonly Regex s_Identity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", RegexOptions.IgnoreCase);
-        private static readonly Regex s_IsNull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex s_Identity = new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex s_Delete = new Regex(@"\bDELETE\s+(?!FROM\b)(?=[\[\w])", RegexOptions.IgnoreCase);
         private static readonly Regex s_Insert = new Regex(@"\bINSERT\s+(?!INTO\b)(?=[\[\w])", RegexOptions.IgnoreCase);
         private static readonly Regex s_InsertSelect = new Regex(@"\bINSERT\s+INTO\s+[\w\[\]\.]+\s*(?:\([^()]*\)\s*)?\(\s*(?=SELECT\b)", RegexOptions.IgnoreCase);
-        private static readonly Regex s_Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*(?:\(\s*([^()\s]+)\s*\)|(\d+|@\w+))\s*", RegexOptions.IgnoreCase);
+        private static readonly Regex s_Top = new Regex(@"\bSELECT\s+TOP\s+(\d+)\s*", RegexOptions.IgnoreCase);
         private static readonly Regex s_Literal = new Regex(LitStart + @"(\d+)" + LitEnd);
 
         /// <summary>The SQL as SQLite runs it.</summary>
@@ -74,7 +71,6 @@ namespace Talnovan.LRP.DB
             s = s_Hints.Replace(s, "");
             s = s_GetDate.Replace(s, Now);
             s = s_Identity.Replace(s, "last_insert_rowid()");
-            s = s_IsNull.Replace(s, "IFNULL(");
             s = s_Delete.Replace(s, "DELETE FROM ");
             s = s_Insert.Replace(s, "INSERT INTO ");
             s = UnwrapInsertSelect(s);
@@ -122,11 +118,9 @@ namespace Talnovan.LRP.DB
             Match m;
             while ((m = s_Top.Match(s)).Success)
             {
-                string count = m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value;
-                string head = "SELECT " + (m.Groups[1].Success ? "DISTINCT " : "");
                 int end = FindEnd(s, m.Index + m.Length, true);
                 string body = s.Substring(m.Index + m.Length, end - (m.Index + m.Length)).TrimEnd();
-                s = s.Substring(0, m.Index) + head + body + " LIMIT " + count + (end < s.Length ? " " : "") + s.Substring(end);
+                s = s.Substring(0, m.Index) + "SELECT " + body + " LIMIT " + m.Groups[1].Value + (end < s.Length ? " " : "") + s.Substring(end);
             }
             return s;
         }

@@ -51,25 +51,10 @@ namespace Talnovan.LRP.DB
             }
         }
 
-        /// <summary>A value read from the database as kept in a row (NULL -> null).</summary>
-        internal static object FromDbValue(object value)
-        {
-            return value is DBNull ? null : value;
-        }
-
         internal static string ToStr(object value)
         {
-            switch (value)
-            {
-                case null: return DBDEF.ST_DEF;
-                case DBNull _: return DBDEF.ST_DEF;
-                case string s: return s;
-                case DateTime dt: return dt == DBDEF.DT_DEF ? DBDEF.ST_DEF : dt.ToString(DateTimeFormat, CultureInfo.InvariantCulture);
-                case byte[] _: return DBDEF.ST_DEF;
-                default:
-                    object db = ToDbValue(value);
-                    return db is DBNull ? DBDEF.ST_DEF : Convert.ToString(db, CultureInfo.InvariantCulture);
-            }
+            object db = ToDbValue(value);
+            return db is DBNull || db is byte[] ? DBDEF.ST_DEF : Convert.ToString(db, CultureInfo.InvariantCulture);
         }
 
         private static bool TryDecimal(object value, out decimal result)
@@ -145,7 +130,7 @@ namespace Talnovan.LRP.DB
             object y = ToDbValue(b);
             if (x is DBNull || y is DBNull)
                 return (x is DBNull || x as string == "") && (y is DBNull || y as string == "");
-            if (x is byte[] bx || y is byte[])
+            if (x is byte[] || y is byte[])
                 return x is byte[] b1 && y is byte[] b2 && b1.SequenceEqual(b2);
             if (x is string sx && y is string sy)
             {

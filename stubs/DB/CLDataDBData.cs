@@ -66,7 +66,7 @@ namespace Talnovan.LRP.DB
                             {
                                 string name = reader.GetName(i);
                                 if (!row.IsExistField(name))
-                                    row.SetFieldValue(name, CLDBValue.FromDbValue(reader.GetValue(i)));
+                                    row.SetFieldValue(name, reader.GetValue(i));
                             }
                             rows.Add(row);
                         }

@@ -8,16 +8,16 @@ namespace Talnovan.LRP.STB
 {
 	/// <summary>
 	/// Text to value conversions. Empty or unreadable text gives the "not set" value (DBDEF.*_DEF).
-	/// Numbers use the invariant culture; dates are read in the formats CLStbExtensions writes.
+	/// Numbers use the invariant culture; dates are read in the compact forms CLStbExtensions writes
+	/// (yyyyMMdd, yyyyMMddHHmmss, ...) and in the slashed, dashed and ISO forms.
 	/// </summary>
 	public static class CLStbCnv
 	{
-		public const string DATETIME_FORMAT = "yyyy/MM/dd HH:mm:ss.fff";
 		/// <summary>Format of StbCnvToStringYYYYMMDDHHMMSS.</summary>
 		public const string YYYYMMDDHHMMSS_FORMAT = "yyyyMMddHHmmss";
 
 		private static readonly string[] s_dateFormats = new string[] {
-			DATETIME_FORMAT, "yyyy/MM/dd HH:mm:ss.ff", "yyyy/MM/dd HH:mm:ss.f", "yyyy/MM/dd HH:mm:ss", "yyyy/MM/dd HH:mm", "yyyy/MM/dd",
+			"yyyy/MM/dd HH:mm:ss.fff", "yyyy/MM/dd HH:mm:ss.ff", "yyyy/MM/dd HH:mm:ss.f", "yyyy/MM/dd HH:mm:ss", "yyyy/MM/dd HH:mm", "yyyy/MM/dd",
 			"yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd",
 			"yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss",
 			"yyyyMMddHHmmssfff", YYYYMMDDHHMMSS_FORMAT, "yyyyMMddHHmm", "yyyyMMdd",
@@ -55,17 +55,8 @@ namespace Talnovan.LRP.STB
 
 		public static DateTime StrToDateTime(string text)
 		{
-			string s = Trim(text);
-			if (string.IsNullOrEmpty(s))
-			{
-				return DBDEF.DT_DEF;
-			}
 			DateTime value;
-			if (DateTime.TryParseExact(s, s_dateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out value))
-			{
-				return value;
-			}
-			return DBDEF.DT_DEF;
+			return DateTime.TryParseExact(Trim(text), s_dateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : DBDEF.DT_DEF;
 		}
 
 		private static string Trim(string text)

@@ -2,16 +2,12 @@ using System.Linq;
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
     public class AnyTblTests
     {
-        private static CLTrzReturnPrm Run(string xml)
-        {
-            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "***", InData = xml });
-        }
-
         private static CLDataGLDatKey[] Rows()
         {
             using (var tbl = new CLTableGLDatKey())
@@ -32,19 +28,19 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                Assert.True(Run(TrzTestEnv.Sample("anytbl-insert.xml")).Error.IsOK);
+                Assert.True(Run("***", TrzTestEnv.Sample("anytbl-insert.xml")).Error.IsOK);
                 CLDataGLDatKey row = Assert.Single(Rows());
                 Assert.Equal(("0", "G0001", 1L, 0), (row.Can, row.GuiHisCD, row.RID, row.UpSeq));
 
-                Assert.True(Run(TrzTestEnv.Sample("anytbl-update.xml")).Error.IsOK);
+                Assert.True(Run("***", TrzTestEnv.Sample("anytbl-update.xml")).Error.IsOK);
                 row = Assert.Single(Rows());
                 Assert.Equal(("0", "G0002", 2L, 1), (row.Can, row.GuiHisCD, row.RID, row.UpSeq));
 
-                Assert.True(Run(TrzTestEnv.Sample("anytbl-cancel.xml")).Error.IsOK);
+                Assert.True(Run("***", TrzTestEnv.Sample("anytbl-cancel.xml")).Error.IsOK);
                 row = Assert.Single(Rows());
                 Assert.Equal(("9", "G0002", 2L, 2), (row.Can, row.GuiHisCD, row.RID, row.UpSeq));
 
-                Assert.True(Run(TrzTestEnv.Sample("anytbl-delete.xml")).Error.IsOK);
+                Assert.True(Run("***", TrzTestEnv.Sample("anytbl-delete.xml")).Error.IsOK);
                 Assert.Empty(Rows());
                 using (var jnl = new CLTableJnl())
                     Assert.Equal(4, jnl.ExecuteReader("SELECT * FROM Jnl WHERE CmdTyp = '***' AND Status = '0'", null).Length);
@@ -56,10 +52,10 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                Assert.True(Run(TrzTestEnv.Sample("anytbl-insert.xml")).Error.IsOK);
+                Assert.True(Run("***", TrzTestEnv.Sample("anytbl-insert.xml")).Error.IsOK);
 
                 // the cancel sample carries UpSeq 1; the row still has 0
-                CLTrzReturnPrm ret = Run(TrzTestEnv.Sample("anytbl-cancel.xml"));
+                CLTrzReturnPrm ret = Run("***", TrzTestEnv.Sample("anytbl-cancel.xml"));
 
                 Assert.Equal(CLError.ERRORCODE.UPSEQ_ERROR, ret.Error.ErrCode);
                 CLDataGLDatKey row = Assert.Single(Rows());
@@ -72,7 +68,7 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                CLTrzReturnPrm ret = Run(TrzTestEnv.Sample("anytbl-insert.xml").Replace("<UP_MODE>0</UP_MODE>", "<UP_MODE>5</UP_MODE>"));
+                CLTrzReturnPrm ret = Run("***", TrzTestEnv.Sample("anytbl-insert.xml").Replace("<UP_MODE>0</UP_MODE>", "<UP_MODE>5</UP_MODE>"));
                 Assert.Equal(CLError.ERRORCODE.DEFAULT_ERR, ret.Error.ErrCode);
                 Assert.Contains("UP_MODE=5", ret.Error.Message);
                 Assert.Empty(Rows());
@@ -91,9 +87,9 @@ namespace Talnovan.LRP.Trz.Tests
             using (new TrzTestEnv())
             {
                 // below TRZ_USE_BULKINSERT_RECORD_MIN (5): row by row, stamped with this device (1)
-                Assert.True(Run(Inserts("A", 4)).Error.IsOK);
+                Assert.True(Run("***", Inserts("A", 4)).Error.IsOK);
                 // at the minimum: one bulk insert stamped with the command's sender (FROM_ID 7)
-                Assert.True(Run(Inserts("B", 5)).Error.IsOK);
+                Assert.True(Run("***", Inserts("B", 5)).Error.IsOK);
 
                 CLDataGLDatKey[] rows = Rows();
                 Assert.Equal(new[] { 1, 1, 1, 1 }, rows.Where(r => r.HisCD.StartsWith("A")).Select(r => r.UpPC));

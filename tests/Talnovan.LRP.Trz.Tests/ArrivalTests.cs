@@ -1,22 +1,12 @@
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
     public class ArrivalTests
     {
-        private static CLTrzReturnPrm Run(string cmdTyp, string xml)
-        {
-            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = xml });
-        }
-
-        private static T[] Rows<T>(CLTableBase<T> tbl, string sql) where T : CLDataBuffBase
-        {
-            using (tbl)
-                return tbl.ExecuteReader(sql, null);
-        }
-
         /// <summary>The README's order: masters (801 002-masters.xml), then the order waiting for arrival (*** 002-setup.xml),
         /// its items without AnaErr as order upload makes them.</summary>
         private static void Setup(string masters)

@@ -1,21 +1,15 @@
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
     public class JournalReplayTests
     {
-        private static CLDataJnl[] JnlRows()
-        {
-            using (var tbl = new CLTableJnl())
-                return tbl.ExecuteReader("SELECT * FROM Jnl ORDER BY JnlUpSeq", null);
-        }
-
         private static int ContGrCount()
         {
-            using (var tbl = new CLTableGLMstContGr())
-                return tbl.ExecuteReader("SELECT * FROM GLMstContGr", null).Length;
+            return Rows(new CLTableGLMstContGr(), "SELECT * FROM GLMstContGr").Length;
         }
 
         [Fact]
@@ -24,8 +18,8 @@ namespace Talnovan.LRP.Trz.Tests
             CLDataJnl jnl;
             using (new TrzTestEnv())
             {
-                Assert.True(new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "801", InData = TrzTestEnv.Sample("801.xml") }).Error.IsOK);
-                jnl = Assert.Single(JnlRows());   // InData comes back from the gzip image
+                Assert.True(Run("801", TrzTestEnv.Sample("801.xml")).Error.IsOK);
+                jnl = Assert.Single(Jnls());   // InData comes back from the gzip image
             }
             using (new TrzTestEnv())
             {
@@ -33,7 +27,7 @@ namespace Talnovan.LRP.Trz.Tests
 
                 Assert.True(ret.Error.IsOK, ret.Error.Message);
                 Assert.Equal(1, ContGrCount());
-                Assert.Equal(ret.JnlUpSeq, Assert.Single(JnlRows()).JnlUpSeq);
+                Assert.Equal(ret.JnlUpSeq, Assert.Single(Jnls()).JnlUpSeq);
             }
         }
 
@@ -45,11 +39,11 @@ namespace Talnovan.LRP.Trz.Tests
                 // unknown type, none, and the known type 999 that has no input parameter
                 foreach (string cmdTyp in new[] { "123", null, "999" })
                 {
-                    CLTrzReturnPrm ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = TrzTestEnv.Sample("801.xml") });
+                    CLTrzReturnPrm ret = Run(cmdTyp, TrzTestEnv.Sample("801.xml"));
                     Assert.Equal(CLError.ERRORCODE.ERRCD_NOTDEFINE, ret.Error.ErrCode);
                 }
                 Assert.Equal(0, ContGrCount());
-                Assert.Empty(JnlRows());
+                Assert.Empty(Jnls());
             }
         }
 
@@ -58,11 +52,11 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                CLTrzReturnPrm ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "801", InData = "<ROOT><TblDetails>" });
+                CLTrzReturnPrm ret = Run("801", "<ROOT><TblDetails>");
 
                 Assert.False(ret.Error.IsOK);
                 Assert.Equal(0, ContGrCount());
-                Assert.Empty(JnlRows());
+                Assert.Empty(Jnls());
             }
         }
     }

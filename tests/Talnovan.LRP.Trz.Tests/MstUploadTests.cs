@@ -1,20 +1,15 @@
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
     public class MstUploadTests
     {
-        private static CLTrzReturnPrm Run801(string xml)
-        {
-            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "801", InData = xml });
-        }
-
         private static CLDataGLMstContGr[] ContGrRows()
         {
-            using (var tbl = new CLTableGLMstContGr())
-                return tbl.ExecuteReader("SELECT * FROM GLMstContGr", null);
+            return Rows(new CLTableGLMstContGr(), "SELECT * FROM GLMstContGr");
         }
 
         [Fact]
@@ -22,15 +17,12 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                CLTrzReturnPrm ret = Run801(TrzTestEnv.Sample("801.xml"));
+                CLTrzReturnPrm ret = Run("801", TrzTestEnv.Sample("801.xml"));
 
                 Assert.True(ret.Error.IsOK, ret.Error.Message);
                 Assert.Equal("Blood tubes", Assert.Single(ContGrRows()).ContGrNM);
-                using (var tbl = new CLTableJnl())
-                {
-                    CLDataJnl jnl = Assert.Single(tbl.ExecuteReader("SELECT * FROM Jnl", null));
-                    Assert.Equal(("801", ret.JnlUpSeq), (jnl.CmdTyp, jnl.JnlUpSeq));
-                }
+                CLDataJnl jnl = Assert.Single(Jnls());
+                Assert.Equal(("801", ret.JnlUpSeq), (jnl.CmdTyp, jnl.JnlUpSeq));
             }
         }
 
@@ -43,12 +35,11 @@ namespace Talnovan.LRP.Trz.Tests
                 string xml = TrzTestEnv.Sample("801.xml").Replace("</TblDetails>",
                     "<TblInf><TGT_TBL>GLDatCom</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD><RID>1</RID></NEW_RECORD></TblInf></TblDetails>");
 
-                CLTrzReturnPrm ret = Run801(xml);
+                CLTrzReturnPrm ret = Run("801", xml);
 
                 Assert.Equal(CLError.ERRORCODE.DEFAULT_ERR, ret.Error.ErrCode);
                 Assert.Empty(ContGrRows());
-                using (var tbl = new CLTableGLDatCom())
-                    Assert.Empty(tbl.ExecuteReader("SELECT * FROM GLDatCom", null));
+                Assert.Empty(Rows(new CLTableGLDatCom(), "SELECT * FROM GLDatCom"));
             }
         }
 
@@ -57,17 +48,16 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                Assert.True(Run801(TrzTestEnv.Sample("801.xml")).Error.IsOK);
-                Assert.True(Run801(TrzTestEnv.Sample("801-update.xml")).Error.IsOK);
+                Assert.True(Run("801", TrzTestEnv.Sample("801.xml")).Error.IsOK);
+                Assert.True(Run("801", TrzTestEnv.Sample("801-update.xml")).Error.IsOK);
 
                 // the same update again still carries UpSeq 0: the row was updated since (UpSeq 1)
                 string stale = TrzTestEnv.Sample("801-update.xml").Replace("Urine cups", "Stale");
-                CLTrzReturnPrm ret = Run801(stale);
+                CLTrzReturnPrm ret = Run("801", stale);
 
                 Assert.Equal(CLError.ERRORCODE.UPSEQ_ERROR, ret.Error.ErrCode);
                 Assert.Equal("Urine cups", Assert.Single(ContGrRows()).ContGrNM);
-                using (var jnl = new CLTableJnl())
-                    Assert.Equal("8", jnl.ExecuteReader("SELECT * FROM Jnl ORDER BY JnlUpSeq DESC", null)[0].Status);
+                Assert.Equal("8", Jnls()[^1].Status);
             }
         }
 
@@ -79,7 +69,7 @@ namespace Talnovan.LRP.Trz.Tests
                 CLTrzMstWSCacheUtil before = CLTrzMstWSCacheUtil.Instance;
                 Assert.Null(before.GetMstWS("W1"));
 
-                CLTrzReturnPrm ret = Run801("<ROOT><TblDetails><TblInf><TGT_TBL>GLMstWS</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD>"
+                CLTrzReturnPrm ret = Run("801", "<ROOT><TblDetails><TblInf><TGT_TBL>GLMstWS</TGT_TBL><UP_MODE>0</UP_MODE><NEW_RECORD>"
                     + "<WSCD>W1</WSCD><Can>0</Can><WSNM>Chemistry</WSNM><UpSeq>0</UpSeq></NEW_RECORD></TblInf></TblDetails></ROOT>");
 
                 Assert.True(ret.Error.IsOK, ret.Error.Message);

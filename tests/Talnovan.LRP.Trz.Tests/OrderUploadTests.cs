@@ -1,8 +1,8 @@
 using System.IO;
-using System.Runtime.CompilerServices;
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
@@ -10,24 +10,14 @@ namespace Talnovan.LRP.Trz.Tests
     {
         private const long Rid = 2026121300000001;
 
-        private static CLTrzReturnPrm Run(string cmdTyp, string xml)
-        {
-            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = xml });
-        }
-
         /// <summary>The masters of 001-masters.xml, then 001.xml (changed by <paramref name="edit"/>) with its image put in the image folder.</summary>
         private static CLTrzReturnPrm RunSampleOrder(System.Func<string, string> edit = null)
         {
             Assert.True(Run("801", TrzTestEnv.Sample("001-masters.xml")).Error.IsOK);
             Directory.CreateDirectory(Path.Combine(CLAPF.Instance.ImagePath, "scan"));
-            File.Copy(SampleImage(), Path.Combine(CLAPF.Instance.ImagePath, "scan", "image.jpg"));
+            File.Copy(SamplePath("image.jpg"), Path.Combine(CLAPF.Instance.ImagePath, "scan", "image.jpg"));
             string xml = TrzTestEnv.Sample("001.xml").Replace("IMAGE_FOLDER", CLAPF.Instance.ImagePath);
             return Run("001", edit == null ? xml : edit(xml));
-        }
-
-        private static string SampleImage([CallerFilePath] string file = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "..", "..", "example", "samples", "image.jpg"));
         }
 
         private static string Order(int upMode, string items)
@@ -38,6 +28,7 @@ namespace Talnovan.LRP.Trz.Tests
                 + "<DATITEM_INF>" + items + "</DATITEM_INF></ROOT>";
         }
 
+        /// <summary>Every row of the table, in key order.</summary>
         private static T[] Rows<T>(CLTableBase<T> tbl, string table) where T : CLDataBuffBase
         {
             using (tbl)
@@ -65,7 +56,7 @@ namespace Talnovan.LRP.Trz.Tests
                 // the image is copied (small: as it is) to RID/ItemCD_Seq.jpg and the local file removed
                 string copied = Path.Combine(Rid.ToString(), "000101_0.jpg");
                 Assert.Equal(copied, Assert.Single(Rows(new CLTableGLDatPic(), "GLDatPic")).ImgFilePath);
-                Assert.Equal(File.ReadAllBytes(SampleImage()), File.ReadAllBytes(Path.Combine(CLAPF.Instance.ImagePath, copied)));
+                Assert.Equal(File.ReadAllBytes(SamplePath("image.jpg")), File.ReadAllBytes(Path.Combine(CLAPF.Instance.ImagePath, copied)));
                 Assert.False(File.Exists(Path.Combine(CLAPF.Instance.ImagePath, "scan", "image.jpg")));
             }
         }
@@ -91,7 +82,7 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.True(RunSampleOrder().Error.IsOK);
 
                 byte[] copied = File.ReadAllBytes(Path.Combine(CLAPF.Instance.ImagePath, Rid.ToString(), "000101_0.jpg"));
-                Assert.True(copied.Length < new FileInfo(SampleImage()).Length);
+                Assert.True(copied.Length < new FileInfo(SamplePath("image.jpg")).Length);
                 Assert.Equal(new byte[] { 0xFF, 0xD8 }, copied[..2]);
             }
         }

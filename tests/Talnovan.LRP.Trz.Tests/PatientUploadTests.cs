@@ -1,6 +1,7 @@
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
@@ -8,7 +9,7 @@ namespace Talnovan.LRP.Trz.Tests
     {
         private static CLTrzUpPatReturnPrm Run901(string xml)
         {
-            return (CLTrzUpPatReturnPrm)new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "901", InData = xml });
+            return (CLTrzUpPatReturnPrm)Run("901", xml);
         }
 
         /// <summary>901.xml with another mode and parameter block (PPID/PPIDSeq elements as given), UpSeq and name.</summary>
@@ -20,8 +21,7 @@ namespace Talnovan.LRP.Trz.Tests
 
         private static CLDataPFDatPat[] Patients()
         {
-            using (var tbl = new CLTablePFDatPat())
-                return tbl.ExecuteReader("SELECT * FROM PFDatPat", null);
+            return Rows(new CLTablePFDatPat(), "SELECT * FROM PFDatPat");
         }
 
         [Fact]
@@ -35,11 +35,8 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.Equal((1L, 0, "F1", "1", "P0001"), (ret.PPID, ret.PPIDSeq, ret.FacilitiesCD, ret.PIDTyp, ret.PID));
                 CLDataPFDatPat pat = Assert.Single(Patients());
                 Assert.Equal((1L, 0, "Yamada Taro"), (pat.PPID, pat.PPIDSeq, pat.PNM));
-                using (var tbl = new CLTablePFDatPatItem())
-                {
-                    CLDataPFDatPatItem item = Assert.Single(tbl.ExecuteReader("SELECT * FROM PFDatPatItem", null));
-                    Assert.Equal((1L, 0, 1, "HT", 1, "170"), (item.PPID, item.PPIDSeq, item.Seq, item.PatItemCD, item.PatItemSeq, item.Rslt));
-                }
+                CLDataPFDatPatItem item = Assert.Single(Rows(new CLTablePFDatPatItem(), "SELECT * FROM PFDatPatItem"));
+                Assert.Equal((1L, 0, 1, "HT", 1, "170"), (item.PPID, item.PPIDSeq, item.Seq, item.PatItemCD, item.PatItemSeq, item.Rslt));
 
                 // the next added patient takes the next number
                 Assert.Equal(2L, Run901(TrzTestEnv.Sample("901.xml").Replace("P0001", "P0002")).PPID);

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Talnovan.LRP.Core;
+using Talnovan.LRP.DB;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -40,7 +41,30 @@ namespace Talnovan.LRP.Trz.Tests
 
         public static string Sample(string name)
         {
-            return File.ReadAllText(Path.Combine(RepoRoot(), "example", "samples", name));
+            return File.ReadAllText(SamplePath(name));
+        }
+
+        public static string SamplePath(string name)
+        {
+            return Path.Combine(RepoRoot(), "example", "samples", name);
+        }
+
+        /// <summary>A journal entry (CmdTyp, InData) through CLTrzCmdExecuter, as the start's run verb does.</summary>
+        public static CLTrzReturnPrm Run(string cmdTyp, string xml)
+        {
+            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = xml });
+        }
+
+        public static T[] Rows<T>(CLTableBase<T> tbl, string sql) where T : CLDataBuffBase
+        {
+            using (tbl)
+                return tbl.ExecuteReader(sql, null);
+        }
+
+        /// <summary>The journal rows, oldest first.</summary>
+        public static CLDataJnl[] Jnls()
+        {
+            return Rows(new CLTableJnl(), "SELECT * FROM Jnl ORDER BY JnlUpSeq");
         }
 
         private static string RepoRoot([CallerFilePath] string file = "")

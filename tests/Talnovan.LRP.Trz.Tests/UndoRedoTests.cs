@@ -1,7 +1,8 @@
-using System.Data;
+using System;
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
@@ -10,27 +11,14 @@ namespace Talnovan.LRP.Trz.Tests
         /// <summary>Runs 801 and answers the journal row it wrote, read back from the database.</summary>
         private static CLDataJnl Run801(string xml)
         {
-            CLTrzReturnPrm ret = new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "801", InData = xml });
+            CLTrzReturnPrm ret = Run("801", xml);
             Assert.True(ret.Error.IsOK, ret.Error.Message);
-            return Jnl(ret.JnlUpSeq);
-        }
-
-        private static CLDataJnl Jnl(long jnlUpSeq)
-        {
-            using (var tbl = new CLTableJnl())
-                return tbl.ExecuteReader("SELECT * FROM Jnl WHERE JnlUpSeq = @JnlUpSeq", new IDbDataParameter[] { tbl.CreateParameter("@JnlUpSeq", jnlUpSeq) })[0];
-        }
-
-        private static CLDataJnl LastJnl()
-        {
-            using (var tbl = new CLTableJnl())
-                return tbl.ExecuteReader("SELECT * FROM Jnl ORDER BY JnlUpSeq DESC", null)[0];
+            return Array.Find(Jnls(), j => j.JnlUpSeq == ret.JnlUpSeq);
         }
 
         private static CLDataGLMstContGr[] ContGrRows()
         {
-            using (var tbl = new CLTableGLMstContGr())
-                return tbl.ExecuteReader("SELECT * FROM GLMstContGr", null);
+            return Rows(new CLTableGLMstContGr(), "SELECT * FROM GLMstContGr");
         }
 
         private static string Mode(string sample, string mode, int upSeq)
@@ -49,7 +37,7 @@ namespace Talnovan.LRP.Trz.Tests
                 new CLTrzJnlToUndoUpMstUtil().UndoUpMstJnl(new[] { insert });
                 Assert.Empty(ContGrRows());
 
-                new CLTrzJnlToUndoUpMstUtil().ReRegistUpMstJnl(new[] { LastJnl() });
+                new CLTrzJnlToUndoUpMstUtil().ReRegistUpMstJnl(new[] { Jnls()[^1] });
                 Assert.Equal("Blood tubes", Assert.Single(ContGrRows()).ContGrNM);
             }
         }
@@ -89,14 +77,13 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (new TrzTestEnv())
             {
-                Assert.True(new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = "901", InData = TrzTestEnv.Sample("901.xml") }).Error.IsOK);
-                CLDataJnl patient = LastJnl();
+                Assert.True(Run("901", TrzTestEnv.Sample("901.xml")).Error.IsOK);
+                CLDataJnl patient = Jnls()[^1];
 
                 Assert.Throws<CLError>(() => new CLTrzJnlToUndoUpMstUtil().UndoUpMstJnl(new[] { patient }));
 
-                Assert.Equal(patient.JnlUpSeq, LastJnl().JnlUpSeq);
-                using (var tbl = new CLTablePFDatPat())
-                    Assert.Single(tbl.ExecuteReader("SELECT * FROM PFDatPat", null));
+                Assert.Equal(patient.JnlUpSeq, Jnls()[^1].JnlUpSeq);
+                Assert.Single(Rows(new CLTablePFDatPat(), "SELECT * FROM PFDatPat"));
             }
         }
     }

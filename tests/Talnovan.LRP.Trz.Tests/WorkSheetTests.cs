@@ -2,16 +2,12 @@ using System;
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
     public class WorkSheetTests
     {
-        private static CLTrzReturnPrm Run(string cmdTyp, string xml)
-        {
-            return new CLTrzCmdExecuter().Execute(new CLDataJnl { CmdTyp = cmdTyp, InData = xml });
-        }
-
         /// <summary>The README's order: work-sheet masters (801 052-masters.xml), then the received order (*** 052-setup.xml).
         /// The master upload also drops the process-wide work-sheet master cache (TRZ_UP_MST), so no earlier test's masters are seen.
         /// Masters without AnaParam2 and items without AnaErr, as order upload makes them: both must read back as "".</summary>
@@ -28,8 +24,7 @@ namespace Talnovan.LRP.Trz.Tests
 
         private static CLDataGLWSSeq[] Sheets()
         {
-            using (var tbl = new CLTableGLWSSeq())
-                return tbl.ExecuteReader("SELECT * FROM GLWSSeq ORDER BY WSCD", null);
+            return Rows(new CLTableGLWSSeq(), "SELECT * FROM GLWSSeq ORDER BY WSCD");
         }
 
         private static (string, int, int)[] Returned(CLTrzGetWSReturnPrm ret)

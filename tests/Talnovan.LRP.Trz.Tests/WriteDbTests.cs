@@ -1,6 +1,7 @@
 using Talnovan.LRP.Core;
 using Talnovan.LRP.DB;
 using Xunit;
+using static Talnovan.LRP.Trz.Tests.TrzTestEnv;
 
 namespace Talnovan.LRP.Trz.Tests
 {
@@ -10,12 +11,6 @@ namespace Talnovan.LRP.Trz.Tests
         {
             using (var tbl = new CLTableGLDatKey())
                 return tbl.ExecuteReader("SELECT * FROM GLDatKey", null);
-        }
-
-        private static CLDataJnl[] Jnls()
-        {
-            using (var tbl = new CLTableJnl())
-                return tbl.ExecuteReader("SELECT * FROM Jnl ORDER BY JnlUpSeq", null);
         }
 
         private static CLDataGLDatKey NewKey()

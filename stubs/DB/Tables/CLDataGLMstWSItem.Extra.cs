@@ -1,6 +1,4 @@
 // Stand-in for the LRP DB library's table GLMstWSItem: the queries src/ calls on it.
-using System.Data;
-
 namespace Talnovan.LRP.DB
 {
     public partial class CLTableGLMstWSItem

@@ -11,7 +11,7 @@ namespace Talnovan.LRP.DB
             get
             {
                 string s = DataBuffBase.GetStrValue("XML");
-                return !string.IsNullOrEmpty(s) ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("XMLImage")) ?? DBDEF.ST_DEF;
+                return s.IsNotDBDEF() ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("XMLImage"));
             }
             set { DataBuffBase.SetFieldValue("XML", value); }
         }

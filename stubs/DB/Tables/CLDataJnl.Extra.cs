@@ -11,7 +11,7 @@ namespace Talnovan.LRP.DB
             get
             {
                 string s = DataBuffBase.GetStrValue("InData");
-                return !string.IsNullOrEmpty(s) ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("InDataImage")) ?? DBDEF.ST_DEF;
+                return s.IsNotDBDEF() ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("InDataImage"));
             }
             set { DataBuffBase.SetFieldValue("InData", value); }
         }
@@ -22,7 +22,7 @@ namespace Talnovan.LRP.DB
             get
             {
                 string s = DataBuffBase.GetStrValue("OutData");
-                return !string.IsNullOrEmpty(s) ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("OutDataImage")) ?? DBDEF.ST_DEF;
+                return s.IsNotDBDEF() ? s : CLDBGZipUtil.Instance.GZipImageToText(DataBuffBase.GetBytesValue("OutDataImage"));
             }
             set { DataBuffBase.SetFieldValue("OutData", value); }
         }
