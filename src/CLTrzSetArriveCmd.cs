@@ -213,6 +213,7 @@ namespace Talnovan.LRP.Trz
                         // Cleared on each attempt so a retry is not steered by the previous
                         // attempt's already-arrived result.
                         m_isAlreadyArrived = false;
+                        prm.TblDetails.ClearTbls();
 
                         //DBへの更新処理を行う
                         CLError dberr;
@@ -260,7 +261,7 @@ namespace Talnovan.LRP.Trz
                         if (prm.ArrPrm.UP_MODE == "0" && m_isAlreadyArrived)
                         {
                             // An already-arrived container never triggers work-sheet creation.
-                            return bProcActResultWarning;
+                            return bProcActResultWarning == null ? CLError.CL_OK : bProcActResultWarning;
                         }
                     }
                     finally
