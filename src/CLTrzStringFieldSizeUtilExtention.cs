@@ -35,10 +35,9 @@ namespace Talnovan.LRP.Trz {
             if (Enc.GetByteCount(src) <= len) {
                 return src;
             }
-            // The byte array is decoded back only up to len bytes, so a multi-byte character split
-            // at the cut may decode to a replacement or partial character.
-            var b = Enc.GetBytes(src);
-            var rett = Enc.GetString(b, 0, len);
+            // Every char takes at least one byte, so at most len chars can fit; the text is cut
+            // on char boundaries so no multi-byte character is split.
+            var rett = src.Substring(0, Math.Min(src.Length, len));
             // Drop one char at a time until the encoded size fits; e.g. len 5 and a cut that
             // re-encodes to 6 bytes loses its last char and is checked again.
             while (Enc.GetByteCount(rett) > len) {
