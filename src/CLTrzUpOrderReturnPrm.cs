@@ -249,8 +249,15 @@ namespace Talnovan.LRP.Trz
                         this.m_strItemCDs = listItemCDs.ToArray();
                     }
 
-                    // Cont elements and ChkUpSeqErr are not read back, so after parsing Conts
-                    // stays null and ChkUpSeqErr stays "0" whatever was written.
+                    if (xm.IsExistsNode(
+                        "ChkUpSeqErr"))
+                    {
+                        this.m_ChkUpSeqErr = xm.GetSingleChildNodeByName(
+                            "ChkUpSeqErr").Value;
+                    }
+
+                    // Cont elements are not read back, so after parsing Conts
+                    // stays null whatever was written.
                     if (xm.IsExistsNode(
                         "ChkUpSeqErrItemCDs"))
                     {
