@@ -180,6 +180,8 @@ namespace Talnovan.LRP.Trz
         {
           CLAPFDB.Instance.BeginTransaction();
 
+          prm.TblDetails.ClearTbls();
+
           //処理途中でエラーが発生してもトランザクションを戻せるようにします。
           try
           {
