@@ -105,6 +105,7 @@ namespace Talnovan.LRP.Trz
                     {
                         // リトライ関係初期化
                         m_isExclusiveRetry = false;
+                        prm.TblDetails.ClearTbls();
                         //トランザクション開始
                         CLAPFDB.Instance.BeginTransaction();
                         try
@@ -150,8 +151,7 @@ namespace Talnovan.LRP.Trz
                                     //ロールバック処理
                                     CLAPFDB.Instance.RollBackTransaction();
                                     // On an exclusive-lock retry the whole attempt is rebuilt from
-                                    // _MakeData. Rows already queued in TblDetails are not cleared
-                                    // here.
+                                    // _MakeData.
                                     if (m_isExclusiveRetry)
                                     {
                                         continue;

@@ -262,6 +262,7 @@ namespace Talnovan.LRP.Trz
                 try
                 {
                     CLAPFDB.Instance.BeginTransaction();
+                    prm.TblDetails.ClearTbls();
                     try
                     {
                         // 6.データの相関チェック処理一式を実行 ※相関チェックで「処理不能」が返った場合は処理を抜ける
