@@ -206,7 +206,7 @@ namespace Talnovan.LRP.Trz
                         // three retries can run; a fourth deadlock returns that error without
                         // writing a journal entry.
                         m_iDeadLockRetryCont++;
-                        if (m_iDeadLockRetryCont > 3)
+                        if (m_iDeadLockRetryCont > MAX_RETRY_DEADLOCK)
                         {
                             return new CLTrzGetWSReturnPrm(err);
                         }

@@ -289,7 +289,7 @@ namespace Talnovan.LRP.Trz
                     // Counter starts at base value and is not reset here; the fourth deadlock is
                     // returned as the error. Example: from 0, retries 1, 2 and 3 run, and count 4
                     // gives up.
-                    if (m_iDeadLockRetryCont > 3)
+                    if (m_iDeadLockRetryCont > MAX_RETRY_DEADLOCK)
                     {
                         // 3回リトライして、それでも処理でエラーが起きるなら、異常なので異常として返却する
                         return e;

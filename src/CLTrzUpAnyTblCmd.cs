@@ -152,7 +152,7 @@ namespace Talnovan.LRP.Trz
                     // The counter is not reset between loops: the fourth deadlock returns the
                     // error, so at most four attempts run.
                     m_iDeadLockRetryCont++;
-                    if (m_iDeadLockRetryCont > 3)
+                    if (m_iDeadLockRetryCont > MAX_RETRY_DEADLOCK)
                     {
                         return e;
                     }

@@ -170,7 +170,7 @@ namespace Talnovan.LRP.Trz
                     // The counter lives on the instance and is not reset between loops: the fourth
                     // deadlock ends the retries, so at most four attempts run.
                     m_iDeadLockRetryCont++;
-                    if (m_iDeadLockRetryCont > 3)
+                    if (m_iDeadLockRetryCont > MAX_RETRY_DEADLOCK)
                     {
                         return e;
                     }

@@ -312,7 +312,7 @@ namespace Talnovan.LRP.Trz
                 {
                     m_iDeadLockRetryCont++;
                     //3回までリトライ処理します
-                    if (m_iDeadLockRetryCont > 3)
+                    if (m_iDeadLockRetryCont > MAX_RETRY_DEADLOCK)
                     {
                         return exp;
                     }

@@ -230,7 +230,7 @@ namespace Talnovan.LRP.Trz
           // error itself. The first three log and loop again.
           m_iDeadLockRetryCont++;
 
-          if (m_iDeadLockRetryCont > 3)
+          if (m_iDeadLockRetryCont > MAX_RETRY_DEADLOCK)
           {
             return ex;
           }

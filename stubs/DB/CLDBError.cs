@@ -22,7 +22,7 @@ namespace Talnovan.LRP.DB
         internal static CLDBError FromException(Exception ex, string sql, string methodName)
         {
             var sqlite = ex as SqliteException;
-            bool busy = sqlite != null && (sqlite.SqliteErrorCode == 5 /* SQLITE_BUSY */ || sqlite.SqliteErrorCode == 6 /* SQLITE_LOCKED */);
+            bool busy = sqlite != null && (sqlite.SqliteErrorCode == SQLitePCL.raw.SQLITE_BUSY || sqlite.SqliteErrorCode == SQLitePCL.raw.SQLITE_LOCKED);
             return new CLDBError(busy ? ERRORCODE.SQLNETTIMEOUT : ERRORCODE.DB_ERROR,
                 "DB error: " + ex.Message + (sql == null ? "" : " SQL: " + sql), methodName,
                 busy ? TIMEOUT_NUMBER : (sqlite != null ? sqlite.SqliteErrorCode : 0), ex);
