@@ -346,18 +346,18 @@ namespace Talnovan.LRP.Trz
 
                 //過去実績がないこと
                 CLDataGLTrzCont trzcont = null;
-                using (CLTableGLTrzCont trzas = new CLTableGLTrzCont())
+                using (CLTableGLTrzCont tblGLTrzCont = new CLTableGLTrzCont())
                 {
                     // When no live container row exists there is nothing to arrive, and the result
                     // is a not-found error rather than a throw.
-                    CLDataGLTrzCont[] trzconts = trzas.ExecuteByRIDAndInContSeqAndNonCanFromGLTrzCont(prm.ArrPrm.RID, prm.ArrPrm.InContSeq);
+                    CLDataGLTrzCont[] trzconts = tblGLTrzCont.ExecuteByRIDAndInContSeqAndNonCanFromGLTrzCont(prm.ArrPrm.RID, prm.ArrPrm.InContSeq);
                     if (trzconts == null)
                     {
-                        throw trzas.GetLastError();
+                        throw tblGLTrzCont.GetLastError();
                     }
                     else if (trzconts.Length == 0)
                     {
-                        return new CLError(CLError.ERRORCODE.CL_ERR_NOTFOUND, CLError.ERRORTYPE.CL_ERROR_SYS, "No Data TrzCont", trzas.GetLastError());
+                        return new CLError(CLError.ERRORCODE.CL_ERR_NOTFOUND, CLError.ERRORTYPE.CL_ERROR_SYS, "No Data TrzCont", tblGLTrzCont.GetLastError());
                     }
 
                     trzcont = trzconts[0];

@@ -36,7 +36,7 @@ namespace Talnovan.LRP.Trz {
                     sb.Append("UPDATE GLTrzRepLog SET ");
                     // True until the first SET entry is written. Each later entry prefixes ", ",
                     // so the list never starts with a comma whichever fields changed.
-                    bool bfngotit = true;
+                    bool bFirst = true;
 
                     // キー
                     dbparams.Add(dbdata.CreateParameterW("@AppID", tbl.AppID)); // 型と長さを与える（この段では CStr("A")）
@@ -49,60 +49,60 @@ namespace Talnovan.LRP.Trz {
                     // 変更後
                     if (dbdiffs.Contains("Can")) {
                         dbparams.Add(dbdata.CreateParameterW("@Can", tbl.Can)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("Can = @Can");
                     }
                     if (dbdiffs.Contains("ExecDTTM")) {
                         dbparams.Add(dbdata.CreateParameter("@ExecDTTM", tbl.ExecDTTM));
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("ExecDTTM = @ExecDTTM");
                     }
                     if (dbdiffs.Contains("RepTyp")) {
                         dbparams.Add(dbdata.CreateParameterW("@RepTyp", tbl.RepTyp)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("RepTyp = @RepTyp");
                     }
                     if (dbdiffs.Contains("RepCD")) {
                         dbparams.Add(dbdata.CreateParameterW("@RepCD", tbl.RepCD)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("RepCD = @RepCD");
                     }
                     if (dbdiffs.Contains("Rev")) {
                         dbparams.Add(dbdata.CreateParameter("@Rev", tbl.Rev));
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("Rev = @Rev");
                     }
                     if (dbdiffs.Contains("RID")) {
                         dbparams.Add(dbdata.CreateParameter("@RID", tbl.RID));
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("RID = @RID");
                     }
                     if (dbdiffs.Contains("OutSTS")) {
                         dbparams.Add(dbdata.CreateParameterW("@OutSTS", tbl.OutSTS)); // 型と長さを与える（この段では CStr("A"）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("OutSTS = @OutSTS");
                     }
                     if (dbdiffs.Contains("RsltUpDTTM")) {
                         dbparams.Add(dbdata.CreateParameter("@RsltUpDTTM", tbl.RsltUpDTTM));
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("RsltUpDTTM = @RsltUpDTTM");
                     }
                     if (dbdiffs.Contains("Err")) {
                         dbparams.Add(dbdata.CreateParameterW("@Err", tbl.Err)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("Err = @Err");
                     }
 
 
                     // 自動印字
                     // レコード変更なので必ず記録したいもの
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     // Done in SQL from the stored value and kept at or below 32767 (the smallint
                     // maximum). Example: 32766 becomes 32767, and 32767 becomes 0 instead of
                     // overflowing.
                     sb.Append("UpSeq = CASE WHEN UpSeq >= 32767 THEN 0 ELSE UpSeq+1 END");
 
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     // The database clock is used, not the client's, so every device stamps times
                     // from the same clock.
                     sb.Append("UpDTTM = CURRENT_TIMESTAMP");
@@ -110,11 +110,11 @@ namespace Talnovan.LRP.Trz {
                     // The device and staff values are read at the moment of the write, not taken
                     // from the record.
                     dbparams.Add(dbdata.CreateParameter("@UpPC", CLAPF.Instance.SysDefDeviceDeviceIDInt));
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpPC = @UpPC");
 
                     dbparams.Add(dbdata.CreateParameter("@UpStaff", CLTrzCmdIO.GetCurrentStaffID()));
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpStaff = @UpStaff");
 
                     // WHERE 構成
@@ -181,7 +181,7 @@ namespace Talnovan.LRP.Trz {
                     // UPDATE 文構成
                     StringBuilder sb = new StringBuilder();
                     sb.Append("UPDATE GLTrzSnd SET ");
-                    bool bfngotit = true;
+                    bool bFirst = true;
 
                     // キー
                     dbparams.Add(dbdata.CreateParameter("@RID", tbl.RID));
@@ -192,35 +192,35 @@ namespace Talnovan.LRP.Trz {
                     // 変更後
                     if (dbdiffs.Contains("Can")) {
                         dbparams.Add(dbdata.CreateParameterW("@Can", tbl.Can)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("Can = @Can");
                     }
                     if (dbdiffs.Contains("Snd")) {
                         dbparams.Add(dbdata.CreateParameterW("@Snd", tbl.Snd)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("Snd = @Snd");
                     }
                     if (dbdiffs.Contains("SndCnt")) {
                         dbparams.Add(dbdata.CreateParameter("@SndCnt", tbl.SndCnt));
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("SndCnt = @SndCnt");
                     }
 
                     // 自動印字
                     // レコード変更なので必ず記録したいもの
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     // Wraps from 32767 to 0 in SQL, as in GLTrzRepLog.
                     sb.Append("UpSeq = CASE WHEN UpSeq >= 32767 THEN 0 ELSE UpSeq+1 END");
 
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpDTTM = CURRENT_TIMESTAMP");
 
                     dbparams.Add(dbdata.CreateParameter("@UpPC", CLAPF.Instance.SysDefDeviceDeviceIDInt));
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpPC = @UpPC");
 
                     dbparams.Add(dbdata.CreateParameter("@UpStaff", CLTrzCmdIO.GetCurrentStaffID()));
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpStaff = @UpStaff");
 
                     // WHERE 構成
@@ -267,7 +267,7 @@ namespace Talnovan.LRP.Trz {
                     // UPDATE 文構成
                     StringBuilder sb = new StringBuilder();
                     sb.Append("UPDATE GLTrzTrzReq SET ");
-                    bool bfngotit = true;
+                    bool bFirst = true;
 
                     // キー
                     dbparams.Add(dbdata.CreateParameter("@ID", tbl.ID));
@@ -275,60 +275,60 @@ namespace Talnovan.LRP.Trz {
                     // 変更後
                     if (dbdiffs.Contains("STS")) {
                         dbparams.Add(dbdata.CreateParameterW("@STS", tbl.STS)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("STS = @STS");
                     }
                     if (dbdiffs.Contains("ReqSYS")) {
                         dbparams.Add(dbdata.CreateParameterW("@ReqSYS", tbl.ReqSYS)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("ReqSYS = @ReqSYS");
                     }
                     if (dbdiffs.Contains("CmdTyp")) {
                         dbparams.Add(dbdata.CreateParameterW("@CmdTyp", tbl.CmdTyp)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("CmdTyp = @CmdTyp");
                     }
                     if (dbdiffs.Contains("KeyTyp")) {
                         dbparams.Add(dbdata.CreateParameterW("@KeyTyp", tbl.KeyTyp)); // 型と長さを与える（この段では CStr("A")
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("KeyTyp = @KeyTyp");
                     }
                     if (dbdiffs.Contains("KeyInfo")) {
                         dbparams.Add(dbdata.CreateParameterW("@KeyInfo", tbl.KeyInfo)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("KeyInfo = @KeyInfo");
                     }
                     if (dbdiffs.Contains("ReqKey")) {
                         dbparams.Add(dbdata.CreateParameterW("@ReqKey", tbl.ReqKey)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("ReqKey = @ReqKey");
                     }
                     if (dbdiffs.Contains("Rsv1")) {
                         dbparams.Add(dbdata.CreateParameterW("@Rsv1", tbl.Rsv1)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("Rsv1 = @Rsv1");
                     }
                     if (dbdiffs.Contains("ReqData")) {
                         dbparams.Add(dbdata.CreateParameterW("@ReqData", tbl.ReqData)); // 型と長さを与える（この段では CStr("A")）
-                        if (!bfngotit) sb.Append(", "); bfngotit = false;
+                        if (!bFirst) sb.Append(", "); bFirst = false;
                         sb.Append("ReqData = @ReqData");
                     }
 
                     // 自動印字
                     // レコード変更なので必ず記録したいもの
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     // Wraps from 32767 to 0 in SQL, as in the other tables.
                     sb.Append("UpSeq = CASE WHEN UpSeq >= 32767 THEN 0 ELSE UpSeq+1 END");
 
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpDTTM = CURRENT_TIMESTAMP");
 
                     dbparams.Add(dbdata.CreateParameter("@UpPC", CLAPF.Instance.SysDefDeviceDeviceIDInt));
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpPC = @UpPC");
 
                     dbparams.Add(dbdata.CreateParameter("@UpStaff", CLTrzCmdIO.GetCurrentStaffID()));
-                    if (!bfngotit) sb.Append(", "); bfngotit = false;
+                    if (!bFirst) sb.Append(", "); bFirst = false;
                     sb.Append("UpStaff = @UpStaff");
 
                     // WHERE 構成

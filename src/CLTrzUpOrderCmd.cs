@@ -1112,15 +1112,15 @@ namespace Talnovan.LRP.Trz
             {
                 if (prm.OdrPrm.UP_MODEEX3 == "0")
                 {
-                    var tmp2Dat = loadedRecords[orderKey] as CLDataGLDatOrder;
+                    var storedOrder = loadedRecords[orderKey] as CLDataGLDatOrder;
 
-                    if (tmp2Dat.HisCD.IsNotDBDEF())
+                    if (storedOrder.HisCD.IsNotDBDEF())
                     {
-                        datOrder.HisCD = tmp2Dat.HisCD;
+                        datOrder.HisCD = storedOrder.HisCD;
                     }
-                    if (tmp2Dat.HisEx.IsNotDBDEF())
+                    if (storedOrder.HisEx.IsNotDBDEF())
                     {
-                        datOrder.HisEx = tmp2Dat.HisEx;
+                        datOrder.HisEx = storedOrder.HisEx;
                     }
 
                     prm.TblDetails.AddTblInfCore("1", datOrder, loadedRecords[orderKey]);

@@ -173,20 +173,20 @@ namespace Talnovan.LRP.Trz
             PRM.AddChildNode(new CLStbXmlElement(@"PPID", m_DatPatPrm.PPID.StbCnvToString()));
             PRM.AddChildNode(new CLStbXmlElement(@"PPIDSeq", m_DatPatPrm.PPIDSeq.StbCnvToString()));
 
-            CLStbXmlElement XMLDATAXML = new CLStbXmlElement(@"DATPAT_INF");
-            xdoc.RootElement.AddChildNode(XMLDATAXML);
+            CLStbXmlElement datPatInf = new CLStbXmlElement(@"DATPAT_INF");
+            xdoc.RootElement.AddChildNode(datPatInf);
 
 
             // The header element is always written, even when the record is empty. The action and
             // item-link sections are written only when their lists are non-empty.
             CLStbXmlElement pat = new CLStbXmlElement(@"DATPATBASE_INF");
             CLTrzUpAnyTblUtil.WriteAnyTblJnlXml(pat, "0", m_DatPat);
-            XMLDATAXML.AddChildNode(pat);
+            datPatInf.AddChildNode(pat);
 
             if (m_DatPatAct.Count > 0)
             {
                 CLStbXmlElement pat_act = new CLStbXmlElement(@"DATPATACT_INF");
-                XMLDATAXML.AddChildNode(pat_act);
+                datPatInf.AddChildNode(pat_act);
                 foreach (CLDataPFDatPatAct dpa in m_DatPatAct)
                 {
                     CLStbXmlElement pat_act_item = new CLStbXmlElement(@"ITEM_INF");
@@ -197,11 +197,11 @@ namespace Talnovan.LRP.Trz
             if (m_DatPatItem.Count > 0)
             {
                 CLStbXmlElement pat_item = new CLStbXmlElement(@"DATPATITEM_INF");
-                XMLDATAXML.AddChildNode(pat_item);
-                foreach (CLDataPFDatPatItem dpa in m_DatPatItem)
+                datPatInf.AddChildNode(pat_item);
+                foreach (CLDataPFDatPatItem dpi in m_DatPatItem)
                 {
                     CLStbXmlElement pat_item_item = new CLStbXmlElement(@"ITEM_INF");
-                    CLTrzUpAnyTblUtil.WriteAnyTblJnlXml(pat_item_item, "0", dpa);
+                    CLTrzUpAnyTblUtil.WriteAnyTblJnlXml(pat_item_item, "0", dpi);
                     pat_item.AddChildNode(pat_item_item);
                 }
             }
@@ -231,8 +231,8 @@ namespace Talnovan.LRP.Trz
 
             if (xdoc.RootElement.IsExistsNode(@"DATPAT_INF"))
             {
-                CLStbXmlElement XMLDATAXML = xdoc.RootElement.GetSingleChildNodeByName(@"DATPAT_INF");
-                foreach (CLStbXmlElement node in XMLDATAXML.GetChildNodes())
+                CLStbXmlElement datPatInf = xdoc.RootElement.GetSingleChildNodeByName(@"DATPAT_INF");
+                foreach (CLStbXmlElement node in datPatInf.GetChildNodes())
                 {
                     switch (node.Name)
                     {
