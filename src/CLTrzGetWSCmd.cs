@@ -359,7 +359,6 @@ namespace Talnovan.LRP.Trz
             prm.WSPrm.RackID = prm.WSPrm.RackID == null ? "" : prm.WSPrm.RackID;
             prm.WSPrm.RackPos = prm.WSPrm.RackPos == null ? "" : prm.WSPrm.RackPos;
             prm.WSPrm.CarID = prm.WSPrm.CarID == null ? "" : prm.WSPrm.CarID;
-            //項番33対応
             prm.WSPrm.DispArea = prm.WSPrm.DispArea == null ? "" : prm.WSPrm.DispArea;
             prm.WSPrm.DispDT = prm.WSPrm.DispDT == null ? "" : prm.WSPrm.DispDT;
             prm.WSPrm.DispTYP = prm.WSPrm.DispTYP == null ? "" : prm.WSPrm.DispTYP;
@@ -785,7 +784,7 @@ namespace Talnovan.LRP.Trz
                     DispSeq = prm.WSPrm.DispSeq,                         //表示順
                     UserUp = "0",                                       //ユーザ作番
                     LblSTS = "0",                                       //ラベル印刷状態
-                    QcErrStop = "0"                                     //QC不良停止  項番900で追加
+                    QcErrStop = "0"                                     //QC不良停止
                 }).OrderBy(it => it.WSCD).ToArray();
 
             // A key without existing rows contributes nothing. Existing rows are copied with

@@ -7,13 +7,12 @@ using Talnovan.LRP.STB;
 namespace Talnovan.LRP.Trz
 {
     /// <summary>指定したテーブルのデータをXMLにシリアライズするためのユーティリティクラス</summary>
-    /// <remarks>2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</remarks>
     internal partial class CLTrzUpAnyTblUtil
     {
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFDatJID(CLStbXmlElement node, String mode, CLDataPFDatJID tbl)
         {
             // The mode string picks the field set: "2" writes the key, Can and UpSeq; "3" writes
@@ -59,9 +58,9 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFDatPat(CLStbXmlElement node, String mode, CLDataPFDatPat tbl)
         {
             // Same mode rule as the job ID table, with PPID and PPIDSeq as the key written first
@@ -136,9 +135,9 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFDatPatAct(CLStbXmlElement node, String mode, CLDataPFDatPatAct tbl)
         {
             // Patient actions add PatActSeq to the patient key, so a row is identified by PPID,
@@ -199,9 +198,9 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFDatPatItem(CLStbXmlElement node, String mode, CLDataPFDatPatItem tbl)
         {
             // Patient items are keyed by PPID, PPIDSeq and Seq in every branch.
@@ -252,9 +251,9 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFMstApp(CLStbXmlElement node, String mode, CLDataPFMstApp tbl)
         {
             // The application table is keyed by AppID alone; it is a string and is written without
@@ -295,9 +294,9 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFMstAppSetting(CLStbXmlElement node, String mode, CLDataPFMstAppSetting tbl)
         {
             // Application settings are keyed by AppID, ParamID1 and ParamID2, all three written in
@@ -339,9 +338,9 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>データ取得モード番号をパラメータに指定して、指定したテーブルにより取得されるデータをXMLにシリアライズ</summary>
-        /// <param name="node">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="mode">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
-        /// <param name="tbl">2014/3/26 #620 【rev3.3.2対応】データ連携 インバウンドRev.44</param>
+        /// <param name="node"></param>
+        /// <param name="mode"></param>
+        /// <param name="tbl"></param>
         private static void WriteAnyTblJnlXmlPFMstAuthUser(CLStbXmlElement node, String mode, CLDataPFMstAuthUser tbl)
         {
             // Users are keyed by UID; modes "2" and "3" never include StaffID or PWD.
