@@ -75,7 +75,7 @@ namespace Talnovan.LRP.Trz
                 // node is missing.
                 if (Error.ErrorDescription != 0)
                 {
-                    errorElement.AddChildNode(new CLStbXmlElement("ErrorDescription", ((Int32)this.Error.ErrorDescription).StbCnvToString()));
+                    errorElement.AddChildNode(new CLStbXmlElement("ErrorDescription", this.Error.ErrorDescription.StbCnvToString()));
                 }
                 if (Error.IsOK == false)
                 {

@@ -451,7 +451,7 @@ namespace Talnovan.LRP.Trz
                                                                                 , new IDbDataParameter[] { wsSeq.CreateParameter("@RID", prm.ArrPrm.RID) });
                     if (wsseqs == null)
                     {
-                        throw wsSeq.GetLastError() as CLError;
+                        throw wsSeq.GetLastError();
                     }
                 }
                 // Updated items are given first and untouched items are added without duplicates,
@@ -479,7 +479,7 @@ namespace Talnovan.LRP.Trz
                     // order.
                     if (datOrders == null || datOrders.Length == 0)
                     {
-                        throw glDatOrder.GetLastError() as CLError;
+                        throw glDatOrder.GetLastError();
                     }
                     datOrder = datOrders[0];
 
@@ -502,11 +502,11 @@ namespace Talnovan.LRP.Trz
                         CLDataGLMstCont[] wkMstconts = mstcont.ExecuteByContCDFromGLMstCont(contcd);
                         if (wkMstconts == null)
                         {
-                            throw mstcont.GetLastError() as CLError;
+                            throw mstcont.GetLastError();
                         }
                         else if (wkMstconts.Length == 0)
                         {
-                            CLError mstcontnoerr = mstcont.GetLastError() as CLError;
+                            CLError mstcontnoerr = mstcont.GetLastError();
                             CLTrzLogger.LogError("MstContなし", mstcontnoerr);
                             throw mstcontnoerr;
 
@@ -542,7 +542,7 @@ namespace Talnovan.LRP.Trz
                         CLDataGLMstContGr[] mastContGrObjs = mstContGr.ExecuteByContGrCDFromGLMstContGr(trzcont.ContGrCD);
                         if (mastContGrObjs == null)
                         {
-                            throw mstContGr.GetLastError() as CLError;
+                            throw mstContGr.GetLastError();
                         }
 
                         // An inspection number is issued only when the group has a real counter

@@ -1084,8 +1084,7 @@ namespace Talnovan.LRP.Trz
             }
 
             //dataからデフォルトを生成する処理
-            var dup_datOrder = prm.DatOrderInf.ShallowCopy();
-            var datOrder = dup_datOrder;
+            var datOrder = prm.DatOrderInf.ShallowCopy();
 
             // isFromInSkd is worked out again from the copied order record; only "A" counts as a
             // through order.

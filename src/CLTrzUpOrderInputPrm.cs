@@ -341,8 +341,7 @@ namespace Talnovan.LRP.Trz {
             if(xdoc.RootElement.IsExistsNode("TblDetails")) { 
                 var detailNode = xdoc.RootElement.GetSingleChildNodeByName("TblDetails");
                 if (detailNode != null) { 
-                    var details = CLTrzUpAnyTblDetail.FromCLStbXmlNode(detailNode);
-                    m_details = details;
+                    m_details = CLTrzUpAnyTblDetail.FromCLStbXmlNode(detailNode);
                 }
             }
         }

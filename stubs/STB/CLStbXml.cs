@@ -141,8 +141,7 @@ namespace Talnovan.LRP.STB
 			IEnumerable<XElement> current = new XElement[] { m_elem };
 			foreach (string step in path.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				string name = step;
-				current = current.SelectMany(e => e.Elements().Where(c => c.Name.LocalName == name));
+				current = current.SelectMany(e => e.Elements().Where(c => c.Name.LocalName == step));
 			}
 			return current;
 		}
