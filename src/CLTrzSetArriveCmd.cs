@@ -210,8 +210,8 @@ namespace Talnovan.LRP.Trz
                     CLAPFDB.Instance.BeginTransaction();
                     try
                     {
-                        // Cleared on each attempt so a retry is not steered by the previous
-                        // attempt's already-arrived result.
+                        // Cleared on each attempt so a retry neither queues the previous
+                        // attempt's rows again nor is steered by its already-arrived result.
                         m_isAlreadyArrived = false;
                         prm.TblDetails.ClearTbls();
 
