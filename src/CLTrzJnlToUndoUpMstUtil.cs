@@ -133,7 +133,7 @@ namespace Talnovan.LRP.Trz
         }
 
         /// <summary>
-        /// Jnlリストを解析してマスタを戻す
+        /// Jnlリストを解析してマスタに再登録する
         /// </summary>
         /// <param name="jnlList"></param>
         public void ReRegistUpMstJnl(CLDataJnl[] jnlList)
@@ -157,7 +157,7 @@ namespace Talnovan.LRP.Trz
 
                         switch (mstdetail.UpMode)
                         {
-                            case "0":
+                            case "3":
                                 //INF => D にができることが確定しているので、Masterの存在を調べなくても大丈夫
                                 //Masterがあるならupseqを合わせてinsertseqを生成する
                                 var oldRecord = ReadMstRecord(mstdetail);
@@ -183,9 +183,9 @@ namespace Talnovan.LRP.Trz
                     {
                         switch (mstdetail.UpMode)
                         {
+                            case "0":
                             case "1":
                             case "2":
-                            case "3":
                                 //新規・更新・取消は基本的だめ
                                 //ただし、
                                 //  はじめの状態から"0"で"取消"されているが、戻した後のマスタにPatから直接ダウンロードされて取消されていない場合
@@ -196,20 +196,20 @@ namespace Talnovan.LRP.Trz
                                 if (mstkeyList.ContainsKey(keyValue))
                                 {
                                     //別の処理で戻ってしまっているため、処理対象外
-                                    inputprm.TblDetails.AddTblInf("0", mstdetail.OldRecord);
+                                    inputprm.TblDetails.AddTblInf("0", mstdetail.NewRecord);
                                 }
                                 else
                                 {
                                     var mstRecord = ReadMstRecord(mstdetail);
                                     if (mstRecord != null)
                                     {
-                                        var rec = mstdetail.OldRecord;
+                                        var rec = mstdetail.NewRecord;
                                         rec.SetFieldValue("UpSeq", mstRecord.GetFieldValue("UpSeq"));
                                         inputprm.TblDetails.AddTblInf("1", rec);
                                     }
                                     else
                                     {
-                                        var rec = mstdetail.OldRecord;
+                                        var rec = mstdetail.NewRecord;
                                         inputprm.TblDetails.AddTblInf("0", rec);
                                     }
                                 }

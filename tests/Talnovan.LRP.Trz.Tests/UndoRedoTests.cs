@@ -28,7 +28,7 @@ namespace Talnovan.LRP.Trz.Tests
         }
 
         [Fact]
-        public void UndoOfInsertDeletesRow_ReRegistOfTheUndoBringsItBack()
+        public void UndoOfInsertDeletesRow_ReRegistOfTheInsertBringsItBack()
         {
             using (new TrzTestEnv())
             {
@@ -37,7 +37,7 @@ namespace Talnovan.LRP.Trz.Tests
                 new CLTrzJnlToUndoUpMstUtil().UndoUpMstJnl(new[] { insert });
                 Assert.Empty(ContGrRows());
 
-                new CLTrzJnlToUndoUpMstUtil().ReRegistUpMstJnl(new[] { Jnls()[^1] });
+                new CLTrzJnlToUndoUpMstUtil().ReRegistUpMstJnl(new[] { insert });
                 Assert.Equal("Blood tubes", Assert.Single(ContGrRows()).ContGrNM);
             }
         }
