@@ -116,8 +116,9 @@ namespace Talnovan.LRP.Trz
             if (xdoc.RootElement.IsExistsNode("CLERROR_INF"))
             {
                 CLStbXmlElement CLERROR_INF = xdoc.RootElement.GetSingleChildNodeByName("CLERROR_INF");
-                // Each missing or unreadable field keeps the OK default or an empty value, so a
-                // broken CLERROR_INF still yields a CLError instead of throwing.
+                // Each missing or unreadable field keeps the OK default or an empty value, except
+                // an ErrCode that cannot be converted, which reads as ERRCD_NOTDEFINE. So a broken
+                // CLERROR_INF still yields a CLError instead of throwing.
                 CLError.ERRORCODE ErrCode = CLError.ERRORCODE.OK;
                 CLError.ERRORTYPE ErrType = CLError.ERRORTYPE.OK;
                 string ErrorMessage = "";
@@ -132,6 +133,7 @@ namespace Talnovan.LRP.Trz
                     }
                     catch
                     {
+                        ErrCode = CLError.ERRORCODE.ERRCD_NOTDEFINE;
                     }
                 }
                 if (CLERROR_INF.IsExistsNode("ErrType"))

@@ -58,6 +58,11 @@ namespace Talnovan.LRP.Trz.Tests
                 Assert.Equal(CLError.ERRORCODE.UPSEQ_ERROR, ret.Error.ErrCode);
                 Assert.Equal("Urine cups", Assert.Single(ContGrRows()).ContGrNM);
                 Assert.Equal("8", Jnls()[^1].Status);
+
+                // a client that reads the answer back, with an error code unknown to this version, still sees a failure
+                CLTrzReturnPrm back = new CLTrzReturnPrm();
+                Assert.True(back.SetXmlString(ret.ToXmlString().Replace("UPSEQ_ERROR", "UPSEQ_ERROR_NEW")).IsOK);
+                Assert.False(back.Error.IsOK);
             }
         }
 
