@@ -252,10 +252,10 @@ namespace Talnovan.LRP.Trz
                 {
                     errorlist.Add(new CLTrzRecordKey(it), it);
                 }
-                // Each loaded or new sequence is reported as 0 for insert, 1 for update, 3 for
-                // DispArea/DispTYP error and 4 for delete, checked in that order. Sequences that
-                // match none of these are dropped from the result.
-                prmret.WS_INF = m_allwsseqList.Select(it =>
+                // Each loaded or new sequence, and each DispArea/DispTYP error, is reported as 0
+                // for insert, 1 for update, 3 for DispArea/DispTYP error and 4 for delete, checked
+                // in that order. Sequences that match none of these are dropped from the result.
+                prmret.WS_INF = m_allwsseqList.Concat(m_alAddInfErrorDispAreaDispTYP).Select(it =>
                 {
                     CLTrzRecordKey key = new CLTrzRecordKey(it);
                     if (inserted.ContainsKey(key))
@@ -661,8 +661,8 @@ namespace Talnovan.LRP.Trz
             }
 
             // With AutoFLG "4", a workstation whose DispArea differs, or whose DispTyp is neither
-            // "**" nor the requested type, is recorded as an error with a default WSSeq. It still
-            // stays in the target list.
+            // "**" nor the requested type, is recorded as an error with a default WSSeq and
+            // leaves the target list, so it gets no sequence.
             if (prm.WSPrm.AutoFLG == "4")
             {
                 List<CLDataGLMstWS> tgtlist = new List<CLDataGLMstWS>();
@@ -675,6 +675,7 @@ namespace Talnovan.LRP.Trz
                         addinfErrorDispAreaDispTYP.WSCD = tgtItem.WSCD;
                         addinfErrorDispAreaDispTYP.WSSeq = DBDEF.INT_DEF;
                         m_alAddInfErrorDispAreaDispTYP.Add(addinfErrorDispAreaDispTYP);
+                        continue;
                     }
                     tgtlist.Add(tgtItem);
                 }

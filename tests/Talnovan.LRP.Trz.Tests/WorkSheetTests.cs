@@ -85,6 +85,26 @@ namespace Talnovan.LRP.Trz.Tests
         }
 
         [Fact]
+        public void Run052_AutoFlg4_WorkSheetOfAnotherDispTyp_GetsNoSheetAndIsReportedAsError()
+        {
+            using (new TrzTestEnv())
+            {
+                // the family parent CHAL shows DispTyp B1 only
+                string masters = TrzTestEnv.Sample("052-masters.xml");
+                int chal = masters.LastIndexOf("**</DispTyp>");
+                Assert.True(Run("801", masters.Remove(chal, 2).Insert(chal, "B1")).Error.IsOK);
+                Assert.True(Run("***", TrzTestEnv.Sample("052-setup.xml")).Error.IsOK);
+
+                CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml")
+                    .Replace("<AutoFLG>0</AutoFLG>", "<AutoFLG>4</AutoFLG><DispTYP>A1</DispTYP>"));
+
+                Assert.True(ret.Error.IsOK, ret.Error.Message);
+                Assert.Equal(new[] { "CH01" }, Array.ConvertAll(Sheets(), it => it.WSCD));
+                Assert.Equal(new[] { ("CH01", 1, 0), ("CHAL", DBDEF.INT_DEF, 3) }, Returned(ret));
+            }
+        }
+
+        [Fact]
         public void Run052_ItemsNotYetReceived_MakeNoWorkSheet()
         {
             using (new TrzTestEnv())
