@@ -11,9 +11,9 @@ namespace Talnovan.LRP.Trz.Tests
         /// <summary>The README's order: work-sheet masters (801 052-masters.xml), then the received order (*** 052-setup.xml).
         /// The master upload also drops the process-wide work-sheet master cache (TRZ_UP_MST), so no earlier test's masters are seen.
         /// Masters without AnaParam2 and items without AnaErr, as order upload makes them: both must read back as "".</summary>
-        private static void Setup(string data)
+        private static void Setup(string data, string masters = null)
         {
-            Assert.True(Run("801", TrzTestEnv.Sample("052-masters.xml")).Error.IsOK);
+            Assert.True(Run("801", masters ?? TrzTestEnv.Sample("052-masters.xml")).Error.IsOK);
             Assert.True(Run("***", data).Error.IsOK);
         }
 
@@ -92,8 +92,7 @@ namespace Talnovan.LRP.Trz.Tests
                 // the family parent CHAL shows DispTyp B1 only
                 string masters = TrzTestEnv.Sample("052-masters.xml");
                 int chal = masters.LastIndexOf("**</DispTyp>");
-                Assert.True(Run("801", masters.Remove(chal, 2).Insert(chal, "B1")).Error.IsOK);
-                Assert.True(Run("***", TrzTestEnv.Sample("052-setup.xml")).Error.IsOK);
+                Setup(TrzTestEnv.Sample("052-setup.xml"), masters.Remove(chal, 2).Insert(chal, "B1"));
 
                 CLTrzGetWSReturnPrm ret = Fetch(TrzTestEnv.Sample("052.xml")
                     .Replace("<AutoFLG>0</AutoFLG>", "<AutoFLG>4</AutoFLG><DispTYP>A1</DispTYP>"));
